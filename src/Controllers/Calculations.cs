@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using PullPlanner.Models;
 using System.Resources;
 using PullPlanner.Properties;
-using PullPlanner.Forms;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Grid;
 
 
 

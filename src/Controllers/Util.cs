@@ -10,7 +10,6 @@ using System.Globalization;
 using System.Threading;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Net;
 
 using PullPlanner.Models;
