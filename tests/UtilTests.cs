@@ -20,8 +20,8 @@ namespace PullPlanner.Tests
             Assert.Equal(10, list.Count);
             Assert.Equal("f5.xpll", list[0].FileName);
             Assert.Equal("f11.xpll", list[1].FileName);
-            Assert.Single(list.Where(x => x.FileName == "f5.xpll"));
-            Assert.DoesNotContain(list, x => x.FileName == "f2.xpll");
+            Assert.Single(list, x => x.FileName == "f5.xpll");
+            Assert.DoesNotContain(list, x => x.FileName == "f1.xpll");
         }
     }
 }
