@@ -4,10 +4,11 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/PullPlanner.Tests.csproj -nologo -v q
-export MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/shell${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+# Tests keep their settings and files in a fresh ApplicationData folder, not the user's own.
+export XDG_CONFIG_HOME="$(mktemp -d)" MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/shell${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 out=tests/bin/Debug/net48
 set +e
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$out/PullPlanner.Tests.dll" -parallel none -noshadow -xml "$out/results.xml"
+mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$out/PullPlanner.Tests.dll" -parallel none -noshadow -xml "$out/results.xml"
 code=$?
 set -e
 python3 - "$out/results.xml" <<'PY'
