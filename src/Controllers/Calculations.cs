@@ -599,7 +599,7 @@ namespace PullPlanner.Controllers
                                     }
                                     else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "D")
                                     {
-                                        att = tempSeg.bendAngle + x.bendAngle / 2.0;
+                                        att = tempSeg.ssAngle + x.bendAngle / 2.0;
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * pie) / 360;
                                     }
@@ -970,7 +970,7 @@ namespace PullPlanner.Controllers
                         }
                         else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "D")
                         {
-                            fnRad = tempSeg.bendAngle + x.bendAngle / 2.0;
+                            fnRad = tempSeg.ssAngle + x.bendAngle / 2.0;
                             if (fnRad > 90) { fnRad = 90; }
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
@@ -1674,7 +1674,7 @@ namespace PullPlanner.Controllers
                 if (run.Metoreng != "English" && ConLength > 610)
                 {
                     dblQty = dblQty * 1.5;
-                    strLubeNotes = strLubeNotes + PullPlanner.Properties.Resources.AdditionalLubricantInRecommendedQuantityBa + Environment.NewLine;
+                    strLubeNotes = strLubeNotes + PullPlanner.Properties.Resources.TextCap206 + Environment.NewLine;
                 }
                 else if (run.Metoreng != "English" && ConLength > 460)
                 {
@@ -1689,7 +1689,7 @@ namespace PullPlanner.Controllers
                 else if (run.Metoreng != "English" && ConLength > 150)
                 {
                     dblQty = dblQty * 1.2;
-                    strLubeNotes = strLubeNotes + PullPlanner.Properties.Resources.TextCap206 + Environment.NewLine; //"Pull Lengths more than 150 meter; Supplementary Lube is recommended"
+                    strLubeNotes = strLubeNotes + PullPlanner.Properties.Resources.AdditionalLubricantInRecommendedQuantityBa + Environment.NewLine;
                 }
 
                 if (TOTBENDS > 179 & TOTBENDS < 360)
