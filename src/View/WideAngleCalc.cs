@@ -813,9 +813,9 @@ namespace PullPlanner.View
                     textEditA.Text = string.Empty;
                 } else {
                     BendA = tempdouble;
-                    // BendAR is kept to only two decimals here, but the KeyPress handler
-                    // recalculates it at full precision.
-                    BendAR = System.Math.Round(BendA * 3.14159 / 180, 2);
+                    // Full precision: this runs after Leave has solved, and the chord and rise
+                    // handlers solve from BendAR as it stands.
+                    BendAR = BendA * 3.14159 / 180;
                     textEditA.Text = PullPlanner.Properties.Resources.res3 + Convert.ToString(BendA);
                 }
             }
