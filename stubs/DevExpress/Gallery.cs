@@ -208,7 +208,12 @@ namespace DevExpress.XtraBars.Ribbon
             Invalidate();
         }
 
-        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            foreach (var g in Gallery.Groups) if (hot == null && g.Items.Count > 0) hot = g.Items[0];
+            Invalidate();
+        }
     }
 
     /// <summary>The designer's link from the client area to its gallery control; it draws nothing itself.</summary>
