@@ -135,6 +135,7 @@ namespace PullPlanner.View
             // 
             resources.ApplyResources(this.simpleButtonOk, "simpleButtonOk");
             this.simpleButtonOk.Name = "simpleButtonOk";
+            this.simpleButtonOk.Click += new System.EventHandler(this.simpleButtonOk_Click);
             // 
             // comboBoxEditUnits
             // 

@@ -37,6 +37,18 @@ namespace PullPlanner.View
             this.comboBoxEditUnits.SelectedItem = Cable.Units;
             }
 
+        private void simpleButtonOk_Click(object sender, EventArgs e)
+            {
+            // hands the edits back to the caller through Cable
+            Cable.Id = int.Parse(this.textEditId.Text);
+            Cable.Name = this.textEditName.Text;
+            Cable.OD = double.Parse(this.textEditOD.Text);
+            Cable.Type = this.textEditType.Text;
+            Cable.WT = double.Parse(this.textEditWt.Text);
+            Cable.Units = this.comboBoxEditUnits.SelectedItem as string;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
+            }
+
         private void comboBoxEditUnits_SelectedIndexChanged(object sender, EventArgs e)
             {
             // Anything other than "English", including no selection, shows metric labels.
