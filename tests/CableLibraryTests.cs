@@ -98,12 +98,12 @@ namespace PullPlanner.Tests
             new DBCablesRepository(cableFile).SaveDBCables(new List<DBCable> {
                 new DBCable { Id = 1, Name = "A", Units = "English" }, new DBCable { Id = 2, Name = "B", Units = "English" } }, cableFile);
             var view = OpenLibrary();
-            SelectRow(view, 0);
+            SelectRow(view, 1);
             Find<Button>(view, "simpleButtonDelete").PerformClick();
-            Assert.Equal(new[] { "B" }, GridCables(view).Select(x => x.Name));
+            Assert.Equal(new[] { "A" }, GridCables(view).Select(x => x.Name));
             Find<Button>(view, "simpleButtonSave").PerformClick();
             view.Close();
-            Assert.Equal(new[] { "B" }, FileCables().Select(x => x.Name));
+            Assert.Equal(new[] { "A" }, FileCables().Select(x => x.Name));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ namespace PullPlanner.View
     partial class EditCablesDataBase
     {
         private System.Windows.Forms.DataGridView dataGridViewCables;
+        private System.Windows.Forms.BindingSource bindingSourceCables;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelButtons;
         private DevExpress.XtraEditors.SimpleButton simpleButtonAdd;
         private DevExpress.XtraEditors.SimpleButton simpleButtonEdit;
@@ -14,6 +15,7 @@ namespace PullPlanner.View
         private void InitializeComponent()
         {
             this.dataGridViewCables = new System.Windows.Forms.DataGridView();
+            this.bindingSourceCables = new System.Windows.Forms.BindingSource();
             this.flowLayoutPanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.simpleButtonAdd = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
@@ -28,6 +30,7 @@ namespace PullPlanner.View
             // 
             this.dataGridViewCables.AllowUserToAddRows = false;
             this.dataGridViewCables.AllowUserToDeleteRows = false;
+            this.dataGridViewCables.DataSource = this.bindingSourceCables;
             this.dataGridViewCables.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewCables.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewCables.MultiSelect = false;
@@ -36,6 +39,7 @@ namespace PullPlanner.View
             this.dataGridViewCables.RowHeadersVisible = false;
             this.dataGridViewCables.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewCables.TabIndex = 0;
+            this.dataGridViewCables.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridViewCables_DataBindingComplete);
             // 
             // flowLayoutPanelButtons
             // 

@@ -55,8 +55,12 @@ namespace PullPlanner.View
 
         private void RefreshGrid()
         {
-            dataGridViewCables.DataSource = null;
-            dataGridViewCables.DataSource = DBCables;
+            bindingSourceCables.DataSource = DBCables;
+            bindingSourceCables.ResetBindings(false);
+        }
+
+        private void dataGridViewCables_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dataGridViewCables.Columns["OD"].HeaderText = "Outer diameter";
             dataGridViewCables.Columns["WT"].HeaderText = "Weight";
         }

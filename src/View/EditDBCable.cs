@@ -45,7 +45,7 @@ namespace PullPlanner.View
             Cable.OD = double.Parse(this.textEditOD.Text);
             Cable.Type = this.textEditType.Text;
             Cable.WT = double.Parse(this.textEditWt.Text);
-            Cable.Units = this.comboBoxEditUnits.SelectedItem as string;
+            Cable.Units = this.comboBoxEditUnits.Text;
             DialogResult = System.Windows.Forms.DialogResult.OK;
             }
 
