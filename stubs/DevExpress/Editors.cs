@@ -82,11 +82,12 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
 
         /// <summary>
-        /// True when the text is, or can still grow into, a match of the RegEx mask. "\R." in a
-        /// mask stands for the culture's decimal separator.
+        /// True when the text is, or can still grow into, a match of the RegEx mask (a Numeric mask
+        /// takes a plain number). "\R." in a mask stands for the culture's decimal separator.
         /// </summary>
         public bool Accepts(string text)
         {
+            if (MaskType == MaskType.Numeric) return Regex.IsMatch(text, @"^-?\d*([.,]\d*)?$");
             if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask) || text.Length == 0) return true;
             string sep = Regex.Escape(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             var rx = new Regex("^(?:" + EditMask.Replace(@"\R.", sep).Replace(@"\R,", ",") + ")$");
