@@ -12,12 +12,10 @@ namespace DevExpress.XtraRichEdit.UI {
     // A button that runs its command on the controller's control; the shortcut works even when
     // the button is not shown on the ribbon.
     public class RichEditCommandItem : BarButtonItem {
-        readonly Action<RichEditControl> command;
         internal readonly Keys Shortcut;
         internal RichEditBarController Controller;
 
         protected RichEditCommandItem(Action<RichEditControl> command, Keys shortcut) {
-            this.command = command;
             Shortcut = shortcut;
             ItemClick += (s, e) => { if (Controller?.Control != null) command(Controller.Control); };
         }
