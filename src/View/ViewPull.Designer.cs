@@ -35,7 +35,7 @@ namespace PullPlanner.View
                 Cmd("Save", (s, e) => Save()));
 
             // Pull page: job data on the left, cables on the right.
-            var job = new TableLayoutPanel { Dock = DockStyle.Left, Width = 430, ColumnCount = 3, AutoScroll = true, Padding = new Padding(6) };
+            var job = new TableLayoutPanel { Dock = DockStyle.Left, Width = 480, ColumnCount = 3, AutoScroll = true, Padding = new Padding(6) };
             textJobName = Field(job, Resources.PullDescription, out _, 260);
             textConduitId = Field(job, Resources.Conduit_Inner_Diameter, out labelConduitUnit);
             textIncoming = Field(job, Resources.TextCap185, out labelIncomingUnit);
@@ -63,7 +63,7 @@ namespace PullPlanner.View
             // Route page.
             gridRoute = Grid(false);
             gridRoute.CellValueChanged += (s, e) => { if (FilePd != null && !_busy) FilePd.IsChanged = true; };
-            galleryBendType = new PPPopupGalleryEdit { Width = 160 };
+            galleryBendType = new PPPopupGalleryEdit { Width = 160, ReadOnly = true };
             galleryBendType.Properties.Gallery.Groups.Add(BendTypeGroup());
             galleryBendType.EditValueChanged += galleryBendType_EditValueChanged;
             gridRoute.CurrentCellChanged += gridRoute_CurrentCellChanged;

@@ -47,14 +47,8 @@ namespace PullPlanner.View
             Icon = Resources.pp40new;
             AppInfo = appInfo;
             Repository = new PullDataRepository();
-            try
-            {
-                Repository.GetPullData(fileName);
-            }
-            catch (Exception ex)
-            {
-                Display.ErrorLogger(ex.Message, ex.Source, ex.StackTrace);
-            }
+            // The repository tells the user when the file can't be read, and gives no pull.
+            Repository.CurrentPull = Repository.GetPullData(fileName);
             if (FilePd == null)
             {
                 Global.GlobalVar = false;
@@ -298,9 +292,15 @@ namespace PullPlanner.View
 
         #region Route
 
+        /// <summary>
+        /// A new segment is a straight run with no bend until a bend type is picked.
+        /// </summary>
         internal void AddSegment()
         {
             Repository.AddNewBlankSegment();
+            var seg = FilePd.Segments[FilePd.Segments.Count - 1];
+            seg.bendType = "N";
+            seg.ssUpDown = seg.bendUpDown = "";
             FilePd.IsChanged = true;
             RefreshView();
         }
@@ -387,7 +387,7 @@ namespace PullPlanner.View
         {
             Repository.AddNewSegment(new Segment
             {
-                segID = FilePd.Segments.Count + 1, pullId = FilePd.pullId, ssUpDown = "", bendType = type,
+                ssUpDown = "", bendType = type,
                 bendUpDown = direction, bendRads = radius, bendAngle = angle
             });
             FilePd.IsChanged = true;
@@ -399,13 +399,28 @@ namespace PullPlanner.View
         #region Calculations
 
         /// <summary>
+        /// Puts the value being typed, in a field or a grid cell, into the pull.
+        /// </summary>
+        private void Commit()
+        {
+            if (ActiveControl != null)
+                foreach (Binding binding in ActiveControl.DataBindings) binding.WriteValue();
+            foreach (var grid in new[] { gridCables, gridRoute })
+                if (grid.IsCurrentCellInEditMode) grid.EndEdit();
+        }
+
+        /// <summary>
         /// Weight correction, then forward and reverse tension and sidewall pressure, then the
         /// lubricant quantity.
         /// </summary>
         internal void Calculate()
         {
-            Validate();
-            if (!FilePd.CheckToCalcSeg()) return;
+            Commit();
+            if (!FilePd.CheckToCalcSeg())
+            {
+                MessageBox.Show("Enter the route first: at least one segment.", Resources.Error);
+                return;
+            }
             Run(() =>
             {
                 Calcs.CalculateWeightCorrectionFactor(FilePd, "CID", 0);
@@ -422,7 +437,7 @@ namespace PullPlanner.View
         /// </summary>
         internal void BackCalculate()
         {
-            Validate();
+            Commit();
             if (!FilePd.CheckToCalcSeg()) return;
             if (FilePd.BackCalcSegments.Count == 0) Calculate();
             Run(() => Calcs.BackCalculate(FilePd));
@@ -491,7 +506,7 @@ namespace PullPlanner.View
 
         internal void Save()
         {
-            Validate();
+            Commit();
             Repository.CreatePullDataXML(FilePd.FileName, FilePd);
             FilePd.IsChanged = false;
             FilePd.IsLubChanged = false;
