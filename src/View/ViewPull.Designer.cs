@@ -65,6 +65,8 @@ namespace PullPlanner.View
             gridRoute.CellValueChanged += (s, e) => { if (FilePd != null && !_busy) FilePd.IsChanged = true; };
             galleryBendType = new PPPopupGalleryEdit { Width = 160, ReadOnly = true };
             galleryBendType.Properties.Gallery.Groups.Add(BendTypeGroup());
+            galleryBendType.Properties.Gallery.ImageSize = new Size(80, 40);
+            galleryBendType.Properties.Gallery.ColumnCount = 3;
             galleryBendType.EditValueChanged += galleryBendType_EditValueChanged;
             gridRoute.CurrentCellChanged += gridRoute_CurrentCellChanged;
             pageRoute = Page(Resources.Segments, gridRoute, Bar(DockStyle.Top,

@@ -216,7 +216,26 @@ namespace PullPlanner.View
         /// </summary>
         internal void AddLibraryCable()
         {
-            // Wired once the cable library picker is on main.
+            bool another = true;
+            while (another)
+            {
+                DBCable chosen = null;
+                using (var picker = new EditCablesDataBase())
+                {
+                    picker.Controller.CableChosen += cable => { chosen = cable; picker.Close(); };
+                    picker.ShowDialog();
+                }
+                string count = "1";
+                if (chosen == null || Util.InputBox(Resources.Cables, Resources.Number_of_Cables, ref count, "") != DialogResult.OK) return;
+                if (!int.TryParse(count, out int n) || n < 1)
+                {
+                    MessageBox.Show(Resources.Non_numeric_data_was_entered);
+                    continue;
+                }
+                AddLibraryCable(chosen, n);
+                using (var ask = new AnotherCable())
+                    another = ask.ShowDialog() == DialogResult.Yes || ask.yesno;
+            }
         }
 
         /// <summary>
