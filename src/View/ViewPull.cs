@@ -239,10 +239,16 @@ namespace PullPlanner.View
         }
 
         /// <summary>
-        /// Adds a library cable count times, then corrects the weight factor for it.
+        /// Adds a library cable count times, in the pull's units, then corrects the weight factor
+        /// for it.
         /// </summary>
         internal void AddLibraryCable(DBCable cable, int count)
         {
+            bool english = FilePd.Metoreng == "English";
+            if (!string.IsNullOrEmpty(cable.Units) && (cable.Units == "English") != english)
+                cable = english
+                    ? new DBCable { Name = cable.Name, OD = cable.OD / 25.4, WT = cable.WT / 1.48816, Units = "English" }
+                    : new DBCable { Name = cable.Name, OD = cable.OD * 25.4, WT = cable.WT * 1.48816, Units = FilePd.Metoreng };
             FilePd.DbConvert(FilePd, cable, count);
             CableAdded();
         }
