@@ -135,7 +135,7 @@ namespace PullPlanner.View
                 listBoxLubricated.Enabled = true;
             }
 
-            ConduitbindingSource.DataSource = Repository.LubData.Where(x => x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.Conduit).Distinct();
+            ConduitbindingSource.DataSource = Repository.LubData.Where(x => x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.Conduit).Distinct().ToList();
             // Index 0 is the Manual entry added in COF_Load.
             if (listBoxLub.SelectedIndex == 0) {
                 listBoxConduit.SelectedIndex = 0;
@@ -145,7 +145,7 @@ namespace PullPlanner.View
         private void listBoxConduit_SelectedValueChanged(object sender, EventArgs e)
         {
             ChosenLub.Conduit = listBoxConduit.SelectedValue.ToString();
-            JacketbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.Jacket).Distinct();
+            JacketbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.Jacket).Distinct().ToList();
             // Reselecting the first jacket refreshes the COF lists for the new conduit.
             listBoxJacket.SelectedIndex = 0;
         }
@@ -153,8 +153,8 @@ namespace PullPlanner.View
         private void listBoxJacket_SelectedValueChanged(object sender, EventArgs e)
         {
             ChosenLub.Jacket = listBoxJacket.SelectedValue.ToString();
-            UnlubbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.COFUnlubricated.ToString("0.00"));
-            LubricatedbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.COFLubricated.ToString("0.00"));
+            UnlubbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.COFUnlubricated.ToString("0.00")).ToList();
+            LubricatedbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue.ToString() && x.LubricantName == listBoxLub.SelectedValue.ToString()).Select(x => x.COFLubricated.ToString("0.00")).ToList();
             // The COF lists are filtered by lubricant and conduit only, not by jacket. Matching by
             // index assumes one row per jacket, in the same order as the jacket list.
             listBoxUnLub.SelectedIndex = listBoxJacket.SelectedIndex;
@@ -218,10 +218,12 @@ namespace PullPlanner.View
                     // The entered value must lie between the lubricated value (lower bound) and
                     // the unlubricated value (upper bound) of the selected row. Outside that
                     // range, the message is shown and Lub1 is left unchanged.
-                    if (thisCOF < Convert.ToDouble(listBoxLubricated.SelectedValue) ||
-                        thisCOF > Convert.ToDouble(listBoxUnLub.SelectedValue))
+                    if (listBoxLub.SelectedIndex != 0 && (thisCOF < Convert.ToDouble(listBoxLubricated.SelectedValue) ||
+                        thisCOF > Convert.ToDouble(listBoxUnLub.SelectedValue)))
                     {
                         MessageBox.Show(Resources.The_COF_is_outside_the_Paramet);
+                        DialogResult = DialogResult.None;
+                        return;
                     }
                     else
                     {

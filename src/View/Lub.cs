@@ -195,7 +195,7 @@ namespace PullPlanner.View
             // only the OK handler also writes the coefficients.
             ChosenLub.LubricantName = listBoxLub.SelectedValue.ToString();
             ConduitbindingSource.DataSource = Repository.LubData.Where(x => x.LubricantName == listBoxLub.SelectedValue).
-                                                Select(x => x.Conduit).Distinct();
+                                                Select(x => x.Conduit).Distinct().ToList();
             // Index 0 is the Manual entry; selecting the first conduit cascades on to refresh
             // jackets and coefficients.
             if (listBoxLub.SelectedIndex == 0)
@@ -212,7 +212,7 @@ namespace PullPlanner.View
             ChosenLub.Conduit = listBoxConduit.SelectedValue.ToString();
             JacketbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue &&
                                                                         x.LubricantName == listBoxLub.SelectedValue).
-                                                Select(x => x.Jacket).Distinct();
+                                                Select(x => x.Jacket).Distinct().ToList();
             // Moving to the first jacket refreshes the coefficient lists for the new conduit.
             listBoxJacket.SelectedIndex = 0;
         }
@@ -227,11 +227,11 @@ namespace PullPlanner.View
             ChosenLub.Jacket = listBoxJacket.SelectedValue.ToString();
             UnlubbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue &&
                                                                         x.LubricantName == listBoxLub.SelectedValue).
-                                                Select(x => x.COFUnlubricated.ToString("0.00"));
+                                                Select(x => x.COFUnlubricated.ToString("0.00")).ToList();
 
             LubricatedbindingSource.DataSource = Repository.LubData.Where(x => x.Conduit == listBoxConduit.SelectedValue &&
                                                                         x.LubricantName == listBoxLub.SelectedValue).
-                                                Select(x => x.COFLubricated.ToString("0.00"));
+                                                Select(x => x.COFLubricated.ToString("0.00")).ToList();
 
             // The coefficient lists are filtered by lubricant and conduit but not by jacket, so
             // row N lines up with jacket N. This holds only while each jacket appears once per
