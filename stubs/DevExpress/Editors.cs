@@ -163,7 +163,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
+        private ScrollBars scrollBars = ScrollBars.Vertical;
+        internal event Action ScrollBarsChanged;
+        public ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; ScrollBarsChanged?.Invoke(); } }
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemTextEdit
@@ -210,9 +212,8 @@ namespace DevExpress.XtraEditors
     public partial class MemoEdit : TextEdit
     {
         private readonly RepositoryItemMemoEdit properties = new RepositoryItemMemoEdit();
-        public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; }
+        public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; properties.ScrollBarsChanged += () => ScrollBars = properties.ScrollBars; }
         public new RepositoryItemMemoEdit Properties => properties;
-        protected override void OnCreateControl() { ScrollBars = properties.ScrollBars; base.OnCreateControl(); }
     }
 
     public partial class LabelControl : Label
