@@ -29,8 +29,6 @@ namespace PullPlanner.View
                 Cmd("Back-calculate COF", (s, e) => BackCalculate()),
                 Cmd(Resources.LblCap53 + "...", (s, e) => ChooseCof()),
                 Cmd(Resources._Lubricant + "...", (s, e) => ChooseLubricant()),
-                Cmd("Print", (s, e) => Print(false)),
-                Cmd("Print " + Resources.ReversePull, (s, e) => Print(true)),
                 Cmd("Export to Excel...", (s, e) => ExportClick()),
                 Cmd("Save", (s, e) => Save()));
 

@@ -234,7 +234,7 @@ namespace PullPlanner.View
                 }
                 AddLibraryCable(chosen, n);
                 using (var ask = new AnotherCable())
-                    another = ask.ShowDialog() == DialogResult.Yes || ask.yesno;
+                    another = ask.ShowDialog() == DialogResult.Yes;
             }
         }
 
@@ -510,12 +510,6 @@ namespace PullPlanner.View
         #endregion
 
         #region Report, export, save
-
-        internal void Print(bool reverse)
-        {
-            if (FilePd.RevSegments.Count == 0) Calculate();
-            new PullPrint(FilePd, reverse).Show();
-        }
 
         private void ExportClick()
         {
