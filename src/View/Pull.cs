@@ -29,9 +29,9 @@ namespace PullPlanner.View
         public Calculations Calcs = new Calculations();
         public PullDataRepository repository { get; set; }
         /// <summary>
-        /// Combine is given a single argument, so the path is built by string concatenation.
+        /// The settings file that Program checks at start and every Util setter writes.
         /// </summary>
-        private readonly string _pullPlannerIniFile =System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Norterix\\PullPlannerIniFile.ppini");
+        private string _pullPlannerIniFile => Util.PullPlannerIniFile;
         /// <summary>
         /// This order sets the order of the language dropdown. A name that CultureInfo rejects is
         /// skipped.
