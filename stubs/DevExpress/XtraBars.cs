@@ -440,6 +440,13 @@ namespace DevExpress.XtraBars.Ribbon
             e.Control.BringToFront();
             foreach (var b in Controls.OfType<BackstageViewControl>().Where(b => b.IsOpen).ToList()) b.BringToFront();
         }
+
+        /// <summary>A child window that opens closes the backstage view, which would cover it.</summary>
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            if (ActiveMdiChild != null) Ribbon?.HideApplicationButtonContentControl();
+        }
     }
 
     public delegate void BackstageViewItemEventHandler(object sender, BackstageViewItemEventArgs e);
