@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PullPlanner.Controllers;
+using PullPlanner.View;
+using Xunit;
+
+namespace PullPlanner.Tests
+{
+    /// <summary>The main window's dialogs, driven through their own handlers on a fresh settings file.</summary>
+    public class PullTests
+    {
+        static void FreshSettings()
+        {
+            Util.PullPlannerIniFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ppini");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PullPlannerIniFile.ppini"), Util.PullPlannerIniFile, true);
+        }
+
+        static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void RegistrationRefusesAWrongKeyAndSavesNothing()
+        {
+            FreshSettings();
+            using (var form = new Registration())
+            {
+                // A name too short to check is refused without a message box.
+                Field<TextBox>(form, "textEditName").Text = "Bob";
+                Field<TextBox>(form, "textEditKey").Text = "1234567890123";
+                Click(form, "simpleButtonOk_Click");
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("", Util.GetSN());
+            Assert.Equal("", Util.GetRegUser());
+        }
+
+        [Fact]
+        public void LubInitialShowsAndSavesOneLubricantPerBit()
+        {
+            FreshSettings();
+            Util.SaveLubNumber(0x5);
+            using (var form = new LubInitial())
+            {
+                var list = Field<CheckedListBox>(form, "checkedListBoxLubs");
+                Assert.Equal(11, list.Items.Count);
+                Assert.Equal(new[] { 0, 2 }, new[] { list.CheckedIndices[0], list.CheckedIndices[1] });
+                Assert.Equal(2, list.CheckedIndices.Count);
+                list.SetItemChecked(0, false);
+                list.SetItemChecked(10, true);
+                Click(form, "simpleButtonOk_Click");
+            }
+            Assert.Equal(0x4 | 0x400, Util.GetLubNumber());
+        }
+
+        [Fact]
+        public void NewFileGivesTheNameAndDescriptionAndRefusesABlankName()
+        {
+            using (var form = new NewFile("/tmp/job.xpll"))
+            {
+                var name = Field<TextBox>(form, "textEditFileName");
+                Assert.Equal("/tmp/job.xpll", name.Text);
+                name.Text = " ";
+                Click(form, "simpleButtonOk_Click");
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+                name.Text = "/tmp/other.xpll";
+                Field<TextBox>(form, "memoEditDesc").Text = "Feeder 3";
+                Click(form, "simpleButtonOk_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("/tmp/other.xpll", form.FileName);
+                Assert.Equal("Feeder 3", form.PullDesc);
+            }
+        }
+    }
+}
