@@ -20,8 +20,8 @@ namespace PullPlanner.Tests
         static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        static void Click(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        static void Call(object form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 
         [Fact]
         public void RegistrationRefusesAWrongKeyAndSavesNothing()
@@ -32,7 +32,7 @@ namespace PullPlanner.Tests
                 // A name too short to check is refused without a message box.
                 Field<TextBox>(form, "textEditName").Text = "Bob";
                 Field<TextBox>(form, "textEditKey").Text = "1234567890123";
-                Click(form, "simpleButtonOk_Click");
+                Call(form, "simpleButtonOk_Click", null, EventArgs.Empty);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal("", Util.GetSN());
@@ -52,7 +52,7 @@ namespace PullPlanner.Tests
                 Assert.Equal(2, list.CheckedIndices.Count);
                 list.SetItemChecked(0, false);
                 list.SetItemChecked(10, true);
-                Click(form, "simpleButtonOk_Click");
+                Call(form, "simpleButtonOk_Click", null, EventArgs.Empty);
             }
             Assert.Equal(0x4 | 0x400, Util.GetLubNumber());
         }
@@ -65,12 +65,12 @@ namespace PullPlanner.Tests
                 var name = Field<TextBox>(form, "textEditFileName");
                 Assert.Equal("/tmp/job.xpll", name.Text);
                 name.Text = " ";
-                Click(form, "simpleButtonOk_Click");
+                Call(form, "simpleButtonOk_Click", null, EventArgs.Empty);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
                 name.Text = "/tmp/other.xpll";
                 Field<TextBox>(form, "memoEditDesc").Text = "Feeder 3";
-                Click(form, "simpleButtonOk_Click");
+                Call(form, "simpleButtonOk_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("/tmp/other.xpll", form.FileName);
                 Assert.Equal("Feeder 3", form.PullDesc);

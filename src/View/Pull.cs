@@ -76,7 +76,7 @@ namespace PullPlanner.View
             AppInfo.ConnectionToInternet = Util.CheckForInternetConnection();
             AppInfo.ReStart = true;
             labelControlDefaultPath.Text = AppInfo.DefaultPath;
-            labelControlCableDBPath.Text = Path.GetFullPath(AppInfo.CableFile);
+            labelControlCableDBPath.Text = Path.GetFullPath(Util.GetCableFile());
         }
 
         public void OpenSingleFile(string fn)
