@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using PullPlanner.Controllers;
 using PullPlanner.Models;
 using PullPlanner.View;
@@ -118,6 +120,34 @@ namespace PullPlanner.Tests
             Assert.Equal(new[] { 2, 3, 1.0, 1.0 }, new[] { added.CableId, added.NumberOfCables, Math.Round(added.CableOuterDiameter, 6), Math.Round(added.CableWeight, 6) });
             Assert.Equal(4, view.FilePd.Totcables);
         }
+
+        [Fact]
+        public void CofDialogOnANewPullStartsOnATableRowAndItsChoiceGoesIntoThePull()
+        {
+            var file = Path.Combine(dir, "new.xpll");
+            new PullDataRepository().CreatePullDataXML(file, new PullData { FileName = file, Lubricant = "Un-Lubricated", Jacket = "None", Conduit = "None" });
+            var view = Open(file);
+
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<COF>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                Field<TextEdit>(dialog, "textEditCOF").Text = "0.5";
+                Field<SimpleButton>(dialog, "simpleButtonOk").PerformClick();
+            };
+            timer.Start();
+            try { view.ChooseCof(); }
+            finally { timer.Dispose(); }
+
+            Assert.Equal(0.5, view.FilePd.COF);
+            Assert.Equal(new[] { "Un-Lubricated", "PVC", "CPE" }, new[] { view.FilePd.Lubricant, view.FilePd.Conduit, view.FilePd.Jacket });
+            Assert.Equal(0.69, view.FilePd.UnLubCOF);
+            Assert.True(view.FilePd.IsChanged);
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
         public void RemovingACableRenumbersTheRestAndRecomputesTheFactor()

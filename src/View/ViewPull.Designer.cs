@@ -29,11 +29,13 @@ namespace PullPlanner.View
                 Cmd("Back-calculate COF", (s, e) => BackCalculate()),
                 Cmd(Resources.LblCap53 + "...", (s, e) => ChooseCof()),
                 Cmd(Resources._Lubricant + "...", (s, e) => ChooseLubricant()),
+                Cmd("Print", (s, e) => Print(false)),
+                Cmd("Print " + Resources.ReversePull, (s, e) => Print(true)),
                 Cmd("Export to Excel...", (s, e) => ExportClick()),
                 Cmd("Save", (s, e) => Save()));
 
             // Pull page: job data on the left, cables on the right.
-            var job = new TableLayoutPanel { Dock = DockStyle.Left, Width = 480, ColumnCount = 3, AutoScroll = true, Padding = new Padding(6) };
+            var job = new TableLayoutPanel { Dock = DockStyle.Left, Width = 440, ColumnCount = 3, AutoScroll = true, Padding = new Padding(6) };
             textJobName = Field(job, Resources.PullDescription, out _, 260);
             textConduitId = Field(job, Resources.Conduit_Inner_Diameter, out labelConduitUnit);
             textIncoming = Field(job, Resources.TextCap185, out labelIncomingUnit);
@@ -134,7 +136,8 @@ namespace PullPlanner.View
             unit = new LabelControl { Margin = new Padding(3, 6, 3, 3) };
             table.Controls.Add(new LabelControl { Text = caption, Margin = new Padding(3, 6, 3, 3) });
             table.Controls.Add(text);
-            table.Controls.Add(unit);
+            if (width > 100) table.SetColumnSpan(text, 2);
+            else table.Controls.Add(unit);
             return text;
         }
 

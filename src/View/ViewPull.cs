@@ -403,7 +403,9 @@ namespace PullPlanner.View
             using (var calc = new WideAngleCalc(FilePd.Metoreng))
             {
                 if (calc.ShowDialog() != DialogResult.OK || calc.exform) return;
-                AddBend(calc.BendType1, calc.BendDirection1, calc.BendR, calc.BendA);
+                // BendA1 is the first part as the dialog's closing left it; BendA can be worked
+                // out again from the angle field as the dialog's fields lose focus.
+                AddBend(calc.BendType1, calc.BendDirection1, calc.BendR, calc.BendA1);
                 if (calc.BendA2 > 0) AddBend(calc.BendType2, calc.BendDirection2, calc.BendR, calc.BendA2);
             }
         }
@@ -469,7 +471,19 @@ namespace PullPlanner.View
             tabs.SelectedTab = pageBack;
         }
 
-        private Lubricant CurrentLubricant() => new Lubricant(FilePd.Lubricant, FilePd.Conduit, FilePd.Jacket, FilePd.LubCOF, FilePd.UnLubCOF);
+        /// <summary>
+        /// The dialogs select the pull's lubricant, conduit and jacket in their lists and fail on
+        /// a choice the lists don't hold (a new pull has conduit and jacket "None"), so they are
+        /// given the table row that matches the pull best, falling back to no lubricant.
+        /// </summary>
+        private Lubricant CurrentLubricant()
+        {
+            var row = new LubricantRepository().LubData
+                .Where(x => x.LubricantName == FilePd.Lubricant || x.LubricantName == Resources.Un_Lubricated)
+                .OrderByDescending(x => (x.LubricantName == FilePd.Lubricant ? 4 : 0) + (x.Conduit == FilePd.Conduit ? 2 : 0) + (x.Jacket == FilePd.Jacket ? 1 : 0))
+                .First();
+            return new Lubricant(row.LubricantName, row.Conduit, row.Jacket, row.COFLubricated, row.COFUnlubricated);
+        }
 
         private void SetLubricant(string name, Lubricant lub)
         {
@@ -510,6 +524,12 @@ namespace PullPlanner.View
         #endregion
 
         #region Report, export, save
+
+        internal void Print(bool reverse)
+        {
+            if (FilePd.RevSegments.Count == 0) Calculate();
+            new PullPrint(FilePd, reverse).Show();
+        }
 
         private void ExportClick()
         {
