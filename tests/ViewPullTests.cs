@@ -58,6 +58,23 @@ namespace PullPlanner.Tests
         }
 
         [Fact]
+        public void ANewPullCofTakesEffectInTheNextCalculationUnlessASegmentHasItsOwn()
+        {
+            var view = Open(StraightRun());
+            view.AddSegment();
+            view.FilePd.Segments[1].ssLengths = 100;
+            view.FilePd.Segments[1].ssCOF = 0.4;
+            view.Calculate();
+
+            view.FilePd.COF = 0.3;
+            view.Calculate();
+
+            Assert.Equal(0.3, view.FilePd.Segments[0].ssCOF);
+            Assert.Equal(100 + 0.3 * 2 * 300, view.FilePd.Segments[0].tension);
+            Assert.Equal(100 + 0.3 * 2 * 300 + 0.4 * 2 * 100, view.FilePd.Segments[1].tension);
+        }
+
+        [Fact]
         public void SavedChangesReopen()
         {
             var file = StraightRun();

@@ -30,6 +30,8 @@ namespace PullPlanner.View
         /// </summary>
         private bool _busy;
         private string _len, _force, _swp;
+        private Control[] _bound = new Control[0];
+        private double _cof;
 
         private static readonly List<KeyValuePair<string, string>> UpDownChoices = new List<KeyValuePair<string, string>>
         {
@@ -57,15 +59,18 @@ namespace PullPlanner.View
             // Saving goes back to the file that was opened, wherever it has been moved to.
             FilePd.FileName = fileName;
             SetUpUnitLabel(FilePd.Metoreng);
-            foreach (var field in new (Control, string, string)[]
+            var fields = new (Control, string, string)[]
             {
                 (textJobName, "Text", "Jobname"), (textConduitId, "Text", "ConduitInnerDiameter"), (textIncoming, "Text", "Inconten"),
                 (textCof, "Text", "COF"), (textMaxTension, "Text", "MaxTension"), (textMaxSwp, "Text", "MaxSWPressure"),
                 (textManualWcf, "Text", "ManualWCF"), (textTarget, "Text", "TargetTension"),
                 (checkTriplex, "Checked", "CableTriplex"), (checkPoor, "Checked", "ConduitPoor")
-            })
+            };
+            foreach (var field in fields)
                 field.Item1.DataBindings.Add(field.Item2, FilePd, field.Item3, true,
                     field.Item1 is CheckBox ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.OnValidation);
+            _bound = fields.Select(f => f.Item1).ToArray();
+            _cof = FilePd.COF;
             // With a handler attached, PullData marks its own changes (IsChanged, IsLubChanged).
             FilePd.PropertyChanged += FilePd_PropertyChanged;
             FilePd.IsChanged = false;
@@ -120,6 +125,7 @@ namespace PullPlanner.View
                     : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 column.DataPropertyName = c.Property;
                 column.HeaderText = c.Header;
+                if (grid.ReadOnly) column.DefaultCellStyle.Format = "0.##";
                 grid.Columns.Add(column);
             }
         }
@@ -132,6 +138,17 @@ namespace PullPlanner.View
             // A new conduit size, triplexing or manual factor changes the weight correction.
             if (e.PropertyName == "ConduitInnerDiameter" || e.PropertyName == "CableTriplex" || e.PropertyName == "ManualWCF")
                 Run(() => Calcs.CalculateWeightCorrectionFactor(FilePd, "CID", 0));
+            // A calculation writes the pull's COF into every segment that had none; those
+            // segments are given none again so that they take the new COF.
+            if (e.PropertyName == "COF")
+            {
+                foreach (var seg in FilePd.Segments)
+                {
+                    if (seg.ssCOF == _cof) seg.ssCOF = 0;
+                    if (seg.bendCOF == _cof) seg.bendCOF = 0;
+                }
+                _cof = FilePd.COF;
+            }
             RefreshView();
         }
 
@@ -160,13 +177,18 @@ namespace PullPlanner.View
                 if (grid.DataSource != list) grid.DataSource = list;
                 grid.Invalidate();
             }
+            // Mono's bindings don't follow PropertyChanged, so the fields are read again here,
+            // except the one being typed in.
+            foreach (var control in _bound)
+                if (!control.Focused)
+                    foreach (Binding binding in control.DataBindings) binding.ReadValue();
             Text = $"{Resources.PullInfoFor}{run.Jobname} - {Path.GetFileName(run.FileName)}{(run.IsChanged ? " *" : "")}";
             labelLubricant.Text = $"{Resources.TextCap121}: {run.Lubricant}{Resources._with_Jacket}{run.Jacket}{Resources._and_Conduit}{run.Conduit}" +
                                   $"{Environment.NewLine}{Resources.LubricantBestCOFValue} {run.LubCOF:0.00}, {Resources.UnLubricatedCOFValue} {run.UnLubCOF:0.00}";
             labelCableInfo.Text = new Display().CableInfo(run);
             string nl = Environment.NewLine;
             labelTotals.Text = $"{Resources.LblCap112}{nl}{nl}" +
-                               $"{Resources.TextCap163A} {Resources.BendLength.ToLower()}: {run.ssTotLength:0.0} {_len}{nl}" +
+                               $"Straight length: {run.ssTotLength:0.0} {_len}{nl}" +
                                $"{Resources.BendLength}: {run.bendTotLength:0.0} {_len}{nl}" +
                                $"{Resources.LblCap111} {run.pullTotLength:0.0} {_len}{nl}" +
                                $"{Resources.TextCap185}: {run.Inconten:0.##} {_force}{nl}" +
