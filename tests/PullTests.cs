@@ -2,13 +2,15 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using PullPlanner.Controllers;
+using PullPlanner.Models;
 using PullPlanner.View;
 using Xunit;
 
 namespace PullPlanner.Tests
 {
-    /// <summary>The main window's dialogs, driven through their own handlers on a fresh settings file.</summary>
+    /// <summary>The main window and its dialogs, driven through their own handlers on a fresh settings file.</summary>
     public class PullTests
     {
         static void FreshSettings()
@@ -22,6 +24,70 @@ namespace PullPlanner.Tests
 
         static void Call(object form, string handler, params object[] args) =>
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        static string NewPullFile(string units)
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xpll");
+            new PullDataRepository().CreatePullDataXML(file, new PullData { Metoreng = units, Runmode = "Standard", FileName = file, Jobname = "Test", IsNew = true, Lubricant = "Un-Lubricated", Jacket = "None", Conduit = "None" });
+            return file;
+        }
+
+        static PullIni SavedSettings() => new PullDataRepository().GetPullINI(Util.PullPlannerIniFile);
+
+        // Each test makes the main window as Program does and makes it an MDI container as Pull_Load
+        // does; Pull_Load itself is not run, as it shows the registration dialog and message boxes.
+
+        [Fact]
+        public void OpeningAPullFileOpensItsWindowFirstInTheRecentListAndSavesTheSettings()
+        {
+            FreshSettings();
+            var file = NewPullFile("Kilograms");
+            using (var pull = new Pull { IsMdiContainer = true })
+            {
+                pull.OpenSingleFile(file);
+                var child = Assert.IsType<ViewPull>(Assert.Single(pull.MdiChildren));
+                Assert.Equal("Kilograms", child.FilePd.Metoreng);
+                Assert.Equal(file, pull.AppInfo.RecentFiles[0].FileName);
+                Assert.True(Field<BarCheckItem>(pull, "bCIKilograms").Checked);
+                Assert.False(Field<BarCheckItem>(pull, "bCIEnglish").Enabled);
+            }
+            Assert.Equal(file, SavedSettings().RecentFiles[0].FileName);
+        }
+
+        [Fact]
+        public void TheUnitItemsSaveTheChosenUnitsOneAtATime()
+        {
+            FreshSettings();
+            using (var pull = new Pull())
+            {
+                var kilograms = Field<BarCheckItem>(pull, "bCIKilograms");
+                var newtons = Field<BarCheckItem>(pull, "bCINewtons");
+                kilograms.PerformClick();
+                Assert.Equal("Kilograms", SavedSettings().Units);
+                newtons.PerformClick();
+                Assert.Equal("KiloNewtons", SavedSettings().Units);
+                Assert.False(kilograms.Checked);
+                newtons.PerformClick();
+                Assert.True(newtons.Checked);
+            }
+        }
+
+        [Fact]
+        public void APullFileOnTheCommandLineOpensAtStart()
+        {
+            FreshSettings();
+            var file = NewPullFile("English");
+            using (var pull = new Pull(file) { IsMdiContainer = true })
+            {
+                Assert.True(pull.AppInfo.ReStart);
+                // What Pull_Load does when ReStart is set.
+                Call(pull, "bBIOpen_ItemClick", pull, null);
+                Assert.IsType<ViewPull>(Assert.Single(pull.MdiChildren));
+                Assert.False(pull.AppInfo.ReStart);
+            }
+            Assert.Equal(file, SavedSettings().RecentFiles[0].FileName);
+            Assert.False(SavedSettings().ReStart);
+        }
 
         [Fact]
         public void RegistrationRefusesAWrongKeyAndSavesNothing()
