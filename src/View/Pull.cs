@@ -852,7 +852,7 @@ namespace PullPlanner.View
             DownloadFile(url, filePath);
             
                 
-                        Process.Start(filePath);
+                        if (System.IO.File.Exists(filePath)) Process.Start(filePath);
         }
 
         private void backstageViewTabItemAbout_SelectedChanged(object sender, BackstageViewItemEventArgs e)
