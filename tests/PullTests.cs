@@ -52,6 +52,7 @@ namespace PullPlanner.Tests
                 Assert.False(Field<BarCheckItem>(pull, "bCIEnglish").Enabled);
             }
             Assert.Equal(file, SavedSettings().RecentFiles[0].FileName);
+            Assert.Equal(file, SavedSettings().CurrentFile);
         }
 
         [Fact]

@@ -85,6 +85,7 @@ namespace PullPlanner.View
             if (MdiChildren.Length != 0)
                 ActiveMdiChild.Close();
             Util.SaveCurrentFile(fn);
+            AppInfo.CurrentFile = fn;
             var recendFile = new RecentFile(DateTime.Now, fn);
             var rec =AppInfo.RecentFiles.ToList();
             Util.AddRecentFile(ref rec, recendFile);
