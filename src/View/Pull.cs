@@ -85,6 +85,7 @@ namespace PullPlanner.View
             if (MdiChildren.Length != 0)
                 ActiveMdiChild.Close();
             Util.SaveCurrentFile(fn);
+            AppInfo.CurrentFile = fn;
             var recendFile = new RecentFile(DateTime.Now, fn);
             var rec =AppInfo.RecentFiles.ToList();
             Util.AddRecentFile(ref rec, recendFile);
@@ -852,7 +853,7 @@ namespace PullPlanner.View
             DownloadFile(url, filePath);
             
                 
-                        Process.Start(filePath);
+                        if (System.IO.File.Exists(filePath)) Process.Start(filePath);
         }
 
         private void backstageViewTabItemAbout_SelectedChanged(object sender, BackstageViewItemEventArgs e)
