@@ -126,6 +126,7 @@ namespace PullPlanner.View
                 column.DataPropertyName = c.Property;
                 column.HeaderText = c.Header;
                 if (grid.ReadOnly) column.DefaultCellStyle.Format = "0.##";
+                if (c.Property == "bendType") column.MinimumWidth = 90;
                 grid.Columns.Add(column);
             }
         }
@@ -429,6 +430,7 @@ namespace PullPlanner.View
                 // out again from the angle field as the dialog's fields lose focus.
                 AddBend(calc.BendType1, calc.BendDirection1, calc.BendR, calc.BendA1);
                 if (calc.BendA2 > 0) AddBend(calc.BendType2, calc.BendDirection2, calc.BendR, calc.BendA2);
+                gridRoute.Focus();
             }
         }
 
@@ -555,7 +557,11 @@ namespace PullPlanner.View
 
         private void ExportClick()
         {
-            using (var dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx", FileName = Path.GetFileNameWithoutExtension(FilePd.FileName) + ".xlsx" })
+            using (var dialog = new SaveFileDialog
+            {
+                Filter = "Excel (*.xlsx)|*.xlsx", FileName = Path.GetFileNameWithoutExtension(FilePd.FileName) + ".xlsx",
+                InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(FilePd.FileName))
+            })
                 if (dialog.ShowDialog() == DialogResult.OK) Export(dialog.FileName);
         }
 
