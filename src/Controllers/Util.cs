@@ -604,7 +604,7 @@ namespace PullPlanner.Controllers {
             buttonOk.DialogResult = DialogResult.OK;
             buttonCancel.DialogResult = DialogResult.Cancel;
             label.SetBounds(9, 20, 100, 13);
-            textBoxCableOuterDiameter.SetBounds(9, 135, 50, 20);
+            textBoxCableOuterDiameter.SetBounds(12, 36, 50, 20);
             label2.SetBounds(9, 72, 100, 13);
             textBoxCableWeigh.SetBounds(12, 102, 50, 20);
             label3.SetBounds(9, 124, 100, 13);
@@ -612,7 +612,6 @@ namespace PullPlanner.Controllers {
             buttonOk.SetBounds(100, 200, 75, 23);
             buttonCancel.SetBounds(200, 200, 75, 23);
             label.AutoSize = true;
-            textBoxCableOuterDiameter.Anchor = textBoxCableOuterDiameter.Anchor | AnchorStyles.Right;
             buttonOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             form.ClientSize = new Size(398, 250);
