@@ -280,6 +280,46 @@ namespace PullPlanner.Tests
                 + Resources.AdditionalLubricantInRecommendedQuantityBa2 + nl, run.LubeNotes);
         }
 
+        [Theory]
+        [InlineData("English", 2100, true)]
+        [InlineData("Kilograms", 700, true)]
+        [InlineData("Kilograms", 200, false)]
+        public void OnlyTheLongestPullsGetTheSupplementaryLubricantNote(string units, double length, bool longPull)
+        {
+            var run = Pull(50, 1, 20, 1.0);
+            run.Metoreng = units;
+            run.Segments = new BindingList<Segment> { new Segment { segID = 1, ssLengths = length, bendType = "N" } };
+            calc.CalcLub(run);
+
+            Assert.Equal(longPull, run.LubeNotes.Contains(Resources.TextCap206));
+            Assert.Equal(!longPull, run.LubeNotes.Contains(Resources.AdditionalLubricantInRecommendedQuantityBa));
+        }
+
+        [Fact]
+        public void VerticalDownBendAfterADownwardStraightTakesThatSlope()
+        {
+            var run = Pull(4.0, 1, 1.0, 10.0);
+            run.COF = 0.3;
+            run.Inconten = 174;
+            run.Segments = new BindingList<Segment>
+            {
+                new Segment { segID = 1, ssLengths = 10, ssAngle = 30, ssUpDown = "D", bendType = "N" },
+                new Segment { segID = 2, bendType = "VD", bendUpDown = "D", bendAngle = 20, bendRads = 20 },
+            };
+            calc.CalculateWeightCorrectionFactor(run, "", 0);
+            run.RevSegments = run.Segments.CopyList();
+            calc.CalcStandard(run);
+
+            // The bend is entered at the straight's 30 degrees plus half its own 20 (40 degrees);
+            // 150 lb in, below weight x radius (200), so the low-tension formula applies.
+            double w = 10, r = 20, mu = 0.3, theta = Math.Round(20 * Math.PI / 180, 4), att = 40 * Math.PI / 180;
+            double half = w * r * theta * (Math.Sin(att) - mu * Math.Cos(att)) / 2;
+            double t = run.Segments[0].tension - half;
+            t = t * Math.Cosh(mu * theta) + Math.Sinh(mu * theta) * Math.Sqrt(t * t + w * w) - half;
+            Assert.Equal(150, run.Segments[0].tension);
+            Assert.Equal(Math.Round(t), run.Segments[1].tension);
+        }
+
         [Fact]
         public void PoorConduitAddsAtLeastOneMetricUnit()
         {
