@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using PullPlanner.Controllers;
 using PullPlanner.Models;
 using Xunit;
@@ -22,6 +23,31 @@ namespace PullPlanner.Tests
             Assert.Equal("f11.xpll", list[1].FileName);
             Assert.Single(list, x => x.FileName == "f5.xpll");
             Assert.DoesNotContain(list, x => x.FileName == "f1.xpll");
+        }
+
+        [Fact]
+        public void CableInputBoxShowsEachBoxAndReturnsTheTypedCable()
+        {
+            double od = 0, weight = 0;
+            int count = 1;
+            bool odBoxShown = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (form == null) return;
+                    timer.Stop();
+                    var boxes = form.Controls.OfType<TextBox>().OrderBy(b => b.TabIndex).ToList();
+                    odBoxShown = boxes[0].Width > 0 && boxes[0].Bottom < boxes[1].Top;
+                    boxes[0].Text = "1.5"; boxes[1].Text = "2"; boxes[2].Text = "3";
+                    ((Button)form.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                Assert.Equal(DialogResult.OK, Util.InputCableInfo("Cable", ref od, ref weight, ref count));
+            }
+            Assert.True(odBoxShown);
+            Assert.Equal((1.5, 2.0, 3), (od, weight, count));
         }
     }
 }
