@@ -167,6 +167,33 @@ namespace PullPlanner.Tests
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
+        public void UpPickedInTheRouteGridKeepsItsCodeAndTheVerticalBendAddsTension()
+        {
+            var file = StraightRun();
+            var view = Open(file);
+            view.AddBend("VU", "", 3, 45);
+            view.FilePd.Segments[1].ssLengths = 50;
+            view.Show();
+            try
+            {
+                var grid = Field<DataGridView>(view, "gridRoute");
+                Field<TabControl>(view, "tabs").SelectedIndex = 1;
+                grid.CurrentCell = grid.Rows[1].Cells[6];
+                grid.BeginEdit(true);
+                var combo = (ComboBox)grid.EditingControl;
+                combo.SelectedIndex = combo.FindStringExact(Properties.Resources.Up);
+                grid.EndEdit();
+                grid.Refresh();
+
+                Assert.Equal("U", view.FilePd.Segments[1].bendUpDown);
+                Assert.Equal(Properties.Resources.Up, grid.Rows[1].Cells[6].FormattedValue);
+                view.Calculate();
+                Assert.True(view.FilePd.Segments[1].tension > view.FilePd.Segments[1].ssTension);
+            }
+            finally { view.FilePd.IsChanged = false; view.Close(); }
+        }
+
+        [Fact]
         public void RemovingACableRenumbersTheRestAndRecomputesTheFactor()
         {
             var view = Open(StraightRun());

@@ -69,6 +69,7 @@ namespace PullPlanner.View
             galleryBendType.Properties.Gallery.ColumnCount = 3;
             galleryBendType.EditValueChanged += galleryBendType_EditValueChanged;
             gridRoute.CurrentCellChanged += gridRoute_CurrentCellChanged;
+            gridRoute.CellValueChanged += gridRoute_CellValueChanged;
             pageRoute = Page(Resources.Segments, gridRoute, Bar(DockStyle.Top,
                 Cmd("Add segment", (s, e) => AddSegment()),
                 Cmd("Remove segment", (s, e) => RemoveSegment()),

@@ -205,8 +205,8 @@ namespace PullPlanner.View
         private static double Last(BindingList<Segment> segments) => segments.Count == 0 ? 0 : segments[segments.Count - 1].tension;
 
         /// <summary>
-        /// Bend types are shown by name, and the results over the maximum tension or sidewall
-        /// pressure are marked.
+        /// Bend types and directions are shown by name, and the results over the maximum tension
+        /// or sidewall pressure are marked.
         /// </summary>
         private void segments_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -219,6 +219,11 @@ namespace PullPlanner.View
                     e.Value = Util.GetBendTypeDesc(seg.bendType);
                     e.FormattingApplied = true;
                     return;
+                case "ssUpDown":
+                case "bendUpDown":
+                    e.Value = Util.GetUpDownDesc((string)e.Value);
+                    e.FormattingApplied = true;
+                    return;
                 case "ssTension": over = seg.sstensionFlag; break;
                 case "tension": over = seg.tensionFlag; break;
                 case "sideWallPressure": over = seg.sidewallFlag; break;
@@ -228,6 +233,18 @@ namespace PullPlanner.View
             e.CellStyle.ForeColor = Color.DarkRed;
             e.Value = e.Value + " X";
             e.FormattingApplied = true;
+        }
+
+        /// <summary>
+        /// A direction drop-down can commit the caption it shows (Mono's does); the segment keeps
+        /// its code.
+        /// </summary>
+        private void gridRoute_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || !(gridRoute.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)) return;
+            var cell = gridRoute[e.ColumnIndex, e.RowIndex];
+            string code = UpDownChoices.FirstOrDefault(c => c.Value == (string)cell.Value).Key;
+            if (code != null && code != (string)cell.Value) cell.Value = code;
         }
 
         #endregion

@@ -98,7 +98,7 @@ namespace DevExpress.XtraEditors
     /// An edit box with a drop-down button (or F4, Alt+Down) that opens Properties.Gallery in a popup.
     /// Clicking an item checks it, makes its Value (its Caption when it has none) the EditValue, raises
     /// the gallery's ItemClick and closes the popup unless the settings keep it open. Escape, the
-    /// drop-down button or a click the popup form doesn't allow closes it.
+    /// drop-down button, a click the popup form doesn't allow or hiding the edit closes it.
     /// </summary>
     public partial class PopupGalleryEdit : TextEdit
     {
@@ -138,12 +138,14 @@ namespace DevExpress.XtraEditors
             popup.Location = at;
             popup.Show(FindForm());
             Application.AddMessageFilter(filter = new ClickFilter(this));
+            for (Control c = this; c != null; c = c.Parent) c.VisibleChanged += EditHidden;
         }
 
         public void ClosePopup()
         {
             if (popup == null) return;
             Application.RemoveMessageFilter(filter);
+            for (Control c = this; c != null; c = c.Parent) c.VisibleChanged -= EditHidden;
             popup.Close();
             popup = null;
         }
@@ -161,6 +163,15 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
             if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) ShowPopup();
             else if (e.KeyCode == Keys.Escape) ClosePopup();
+        }
+
+        /// <summary>
+        /// A popup belongs to its edit: hiding the edit or a parent (its page left, its form hidden)
+        /// closes it. Mono tells a hidden parent's children nothing, so the parents are watched.
+        /// </summary>
+        private void EditHidden(object sender, EventArgs e)
+        {
+            if (!Visible) ClosePopup();
         }
 
         protected override void Dispose(bool disposing)
