@@ -1,11 +1,12 @@
 #!/usr/bin/env bash
-# Starts Pull-Planner under Mono: builds it if needed, puts the shipped default settings where the
-# program looks for them when there are none there yet, and runs it with an optional .xpll to open.
+# Starts the cable pull planner under Mono: builds it if needed, puts the shipped default settings
+# where the program looks for them when there are none there yet, and runs it with an optional .xpll
+# to open.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 exe="$here/src/bin/Debug/net48/PullPlanner.exe"
 [ -f "$exe" ] && [ -f "$here/stubs/shell/libShell32.so" ] || dotnet build "$here/src/PullPlanner.csproj" -nologo -v q
-# Util.PullPlannerIniFile: ApplicationData\Polywater\PullPlannerIniFile.ppini, which Mono keeps under
+# The settings file that Util.PullPlannerIniFile names under ApplicationData, which Mono keeps under
 # XDG_CONFIG_HOME (~/.config); MONO_IOMAP turns the code's backslashes into slashes.
 settings="${XDG_CONFIG_HOME:-$HOME/.config}/Polywater/PullPlannerIniFile.ppini"
 if [ ! -f "$settings" ]; then
