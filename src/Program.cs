@@ -70,7 +70,7 @@ namespace PullPlanner
             {
             RegistryKey keyClass = Registry.CurrentUser.CreateSubKey(@"Software\Classes\" + ".xpll");
             RegistryKey keyDefIcon = keyClass.CreateSubKey("DefaultIcon");
-            keyDefIcon.SetValue(" ", Application.StartupPath + "\\pp40new.ico");
+            keyDefIcon.SetValue("", Application.StartupPath + "\\pp40new.ico");
 
             RegistryKey keyCheck = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + ".xpll", false);
             return (keyCheck == null);
@@ -85,13 +85,13 @@ namespace PullPlanner
             RegistryKey keyApp = Registry.CurrentUser.CreateSubKey(@"Software\Classes\Applications\" + "pullplanner.exe");
             RegistryKey keyCheck = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + ".xpll");
 
-            keyClass.CreateSubKey("DefaultIcon").SetValue(" ", Application.StartupPath + "\\pp40new.ico");
+            keyClass.CreateSubKey("DefaultIcon").SetValue("", Application.StartupPath + "\\pp40new.ico");
             keyClass.CreateSubKey("PerceivedType").SetValue(" ", "pullplanner");
             // Both paths are quoted so spaces in the install folder or file name survive. %1
             // receives the opened file.
             keyApp.CreateSubKey(@"shell\open\command").SetValue("", "\"" + System.Windows.Forms.Application.ExecutablePath + "\" \"%1\"");
             keyApp.CreateSubKey(@"shell\edit\command").SetValue("", "\"" + System.Windows.Forms.Application.ExecutablePath + "\" \"%1\"");
-            keyApp.CreateSubKey("DefaultIcon").SetValue(" ", Application.StartupPath + "\\pp40new.ico");
+            keyApp.CreateSubKey("DefaultIcon").SetValue("", Application.StartupPath + "\\pp40new.ico");
             keyCheck.CreateSubKey("UserChoice").SetValue("Progid", "Applications\\pullplanner.exe");
 
             // Notifies the shell so Explorer picks up the new icon and handler without a restart.
@@ -105,11 +105,11 @@ namespace PullPlanner
             RegistryKey keyApp = Registry.CurrentUser.CreateSubKey(@"Software\Classes\Applications\" + "pullplanner.exe");
             RegistryKey keyCheck = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + ".xpll");
 
-            keyClass.CreateSubKey("DefaultIcon").SetValue(" ", Application.StartupPath + "\\pp40new.ico");
+            keyClass.CreateSubKey("DefaultIcon").SetValue("", Application.StartupPath + "\\pp40new.ico");
             keyClass.CreateSubKey("PerceivedType").SetValue(" ", "pullplanner");
             keyApp.CreateSubKey(@"shell\open\command").SetValue("", "\"" + System.Windows.Forms.Application.ExecutablePath + "\" \"%1\"");
             keyApp.CreateSubKey(@"shell\edit\command").SetValue("", "\"" + System.Windows.Forms.Application.ExecutablePath + "\" \"%1\"");
-            keyApp.CreateSubKey("DefaultIcon").SetValue(" ", Application.StartupPath + "\\pp40new.ico");
+            keyApp.CreateSubKey("DefaultIcon").SetValue("", Application.StartupPath + "\\pp40new.ico");
 
             SHChangeNotify(0x08000000, 0, IntPtr.Zero, IntPtr.Zero);
             }

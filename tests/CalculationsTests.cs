@@ -238,14 +238,15 @@ namespace PullPlanner.Tests
             calc.CalcStandard(run);
             Assert.Equal(600, run.TargetTension);
 
-            // T = COF * 2 lb/ft * 1000 ft: 0.35 gives 700, 0.36 gives 720, the first to reach 705.
+            // T = COF * 2 lb/ft * 1000 ft: 0.36 gives 720, the first to reach 705, but 0.35 gives
+            // 700, which is closer.
             run.TargetTension = 705;
             calc.BackCalculate(run);
 
-            Assert.Equal(0.36, run.BackCalcCOF);
+            Assert.Equal(0.35, run.BackCalcCOF);
             var seg = Assert.Single(run.BackCalcSegments);
-            Assert.Equal(720, seg.tension);
-            Assert.Equal(0.36, seg.ssCOF);
+            Assert.Equal(700, seg.tension);
+            Assert.Equal(0.35, seg.ssCOF);
             Assert.Equal(600, run.Segments[0].tension);
         }
 
@@ -295,29 +296,33 @@ namespace PullPlanner.Tests
             Assert.Equal(!longPull, run.LubeNotes.Contains(Resources.AdditionalLubricantInRecommendedQuantityBa));
         }
 
-        [Fact]
-        public void VerticalDownBendAfterADownwardStraightTakesThatSlope()
+        // A vertical down bend after a straight sloping 30 degrees its own way is entered at that
+        // slope: down, plus half the bend's 20 degrees; up, less half. The tension in stays below
+        // weight x radius (200), so the low-tension formula applies, forward and back.
+        [Theory]
+        [InlineData("D", 174, 150, 40)]
+        [InlineData("U", 100, 176, 20)]
+        public void VerticalDownBendAfterASlopedStraightTakesThatSlopeForwardAndBack(string dir, double incoming, double tensionIn, double entry)
         {
             var run = Pull(4.0, 1, 1.0, 10.0);
             run.COF = 0.3;
-            run.Inconten = 174;
+            run.Inconten = incoming;
             run.Segments = new BindingList<Segment>
             {
-                new Segment { segID = 1, ssLengths = 10, ssAngle = 30, ssUpDown = "D", bendType = "N" },
-                new Segment { segID = 2, bendType = "VD", bendUpDown = "D", bendAngle = 20, bendRads = 20 },
+                new Segment { segID = 1, ssLengths = 10, ssAngle = 30, ssUpDown = dir, bendType = "N" },
+                new Segment { segID = 2, bendType = "VD", bendUpDown = dir, bendAngle = 20, bendRads = 20 },
             };
             calc.CalculateWeightCorrectionFactor(run, "", 0);
             run.RevSegments = run.Segments.CopyList();
             calc.CalcStandard(run);
+            calc.CalcBack(run, 0.3);
 
-            // The bend is entered at the straight's 30 degrees plus half its own 20 (40 degrees);
-            // 150 lb in, below weight x radius (200), so the low-tension formula applies.
-            double w = 10, r = 20, mu = 0.3, theta = Math.Round(20 * Math.PI / 180, 4), att = 40 * Math.PI / 180;
-            double half = w * r * theta * (Math.Sin(att) - mu * Math.Cos(att)) / 2;
-            double t = run.Segments[0].tension - half;
-            t = t * Math.Cosh(mu * theta) + Math.Sinh(mu * theta) * Math.Sqrt(t * t + w * w) - half;
-            Assert.Equal(150, run.Segments[0].tension);
-            Assert.Equal(Math.Round(t), run.Segments[1].tension);
+            double up = dir == "U" ? 1 : -1, w = 10, r = 20, mu = 0.3, theta = Math.Round(20 * Math.PI / 180, 4), att = entry * Math.PI / 180;
+            double half = up * w * r * theta * (Math.Sin(att) + up * mu * Math.Cos(att)) / 2;
+            Func<double, double> bend = t => (t + half) * Math.Cosh(mu * theta) + Math.Sinh(mu * theta) * Math.Sqrt((t + half) * (t + half) + w * w) + half;
+            Assert.Equal(tensionIn, run.Segments[0].tension);
+            Assert.Equal(Math.Round(bend(tensionIn)), run.Segments[1].tension);
+            Assert.Equal(Math.Round(bend(run.BackCalcSegments[0].tension)), run.BackCalcSegments[1].tension);
         }
 
         [Fact]

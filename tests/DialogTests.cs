@@ -122,6 +122,19 @@ namespace PullPlanner.Tests
         }
 
         [Fact]
+        public void LubCancelledAfterAChoiceLeavesTheLubricantAsItWas()
+        {
+            var lubricant = new Lubricant(Resources.Manual, Resources.None, Resources.None, 0, 0);
+            using (var form = new Lub(lubricant, 0x1 | 0x8))
+            {
+                form.Show();
+                Choose(form, Resources.ListCap38, Resources.rigid_Steel, Resources.PVC);
+                Field<SimpleButton>(form, "simpleButtonCancel").PerformClick();
+            }
+            Assert.Equal(new[] { Resources.Manual, Resources.None, Resources.None }, new[] { lubricant.LubricantName, lubricant.Conduit, lubricant.Jacket });
+        }
+
+        [Fact]
         public void LubOffersTheLubricantsWhoseBitsAreSet()
         {
             var form = new Lub(new Lubricant(Resources.Manual, Resources.None, Resources.None, 0, 0), 0x1 | 0x80);

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using PullPlanner.Controllers;
 using PullPlanner.Models;
@@ -203,14 +204,15 @@ namespace PullPlanner.Tests
             Assert.True(Util.IniFileExsists());
             Assert.Equal("en-US", Util.GetCulture());
             Assert.Equal("", Util.GetSN());
-            Util.SaveRecentFiles(new List<RecentFile> { new RecentFile(DateTime.Now, "/p/a.xpll") });
-            Assert.Equal("/p/a.xpll", repo.GetPullINI(file).RecentFiles.Single().FileName);
+            Util.SaveRecentFiles(new List<RecentFile> { new RecentFile(DateTime.Now, "/p/a.xpll"), new RecentFile(DateTime.Now, "/p/b.xpll") });
+            Assert.Equal(new[] { "/p/a.xpll", "/p/b.xpll" }, repo.GetPullINI(file).RecentFiles.Select(r => r.FileName));
 
-            // Written back with no recent files, the file still has the pair Util writes into.
-            ini.RecentFiles.Clear();
-            repo.CreatePPIni(file, ini);
-            Util.SaveRecentFiles(new List<RecentFile> { new RecentFile(DateTime.Now, "/p/b.xpll") });
-            Assert.Equal("/p/b.xpll", repo.GetPullINI(file).RecentFiles.Single().FileName);
+            // A settings file without a DefaultPath gets one.
+            var doc = XDocument.Load(file);
+            doc.Root.Element("PPIni").Element("DefaultPath").Remove();
+            doc.Save(file);
+            Util.SaveDefaultPath("/q");
+            Assert.Equal("/q", Util.GetDefaultPath());
             File.Delete(file);
         }
     }

@@ -49,5 +49,26 @@ namespace PullPlanner.Tests
             Assert.True(odBoxShown);
             Assert.Equal((1.5, 2.0, 3), (od, weight, count));
         }
+
+        [Fact]
+        public void CancelledCableAndRollerBoxesKeepTheValuesWhateverTheBoxesHold()
+        {
+            double od = 1, weight = 2, tension = 3, radius = 4;
+            int count = 5;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (form == null) return;
+                    foreach (var box in form.Controls.OfType<TextBox>()) box.Text = "";
+                    ((Button)form.CancelButton).PerformClick();
+                };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, Util.InputCableInfo("Cable", ref od, ref weight, ref count));
+                Assert.Equal(DialogResult.Cancel, Util.InputRollerInfo("Roller", ref tension, ref radius));
+            }
+            Assert.Equal((1.0, 2.0, 5, 3.0, 4.0), (od, weight, count, tension, radius));
+        }
     }
 }

@@ -274,7 +274,8 @@ namespace PullPlanner.Controllers
                     run.ReorderCables();
                     if (run.Cables.Count > 0)
                     {
-                        CalculateWeightCorrectionFactor(run, handle, LastCableId);
+                        // The added cable is gone; if the rest are still too big, only say so.
+                        CalculateWeightCorrectionFactor(run, "CID", LastCableId);
                         run.RevSegments = run.Segments.CopyList();
                         CalcStandard(run);
                     }
@@ -287,7 +288,8 @@ namespace PullPlanner.Controllers
                     run.ReorderCables();
                     if (run.Cables.Count > 0)
                     {
-                        CalculateWeightCorrectionFactor(run, handle, LastCableId);
+                        // The added cable is gone; if the rest are still too big, only say so.
+                        CalculateWeightCorrectionFactor(run, "CID", LastCableId);
                         run.RevSegments = run.Segments.CopyList();
                         CalcStandard(run);
                     }
@@ -562,9 +564,9 @@ namespace PullPlanner.Controllers
                                         att = x.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * pie) / 360;
                                     }
-                                    else if ((x.ssAngle == 0 & x.segID > 1 & x.bendType == PullPlanner.Properties.Resources.N) && (x.ssUpDown == "U") && x.ssAngle >= x.bendAngle)
+                                    else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == PullPlanner.Properties.Resources.N && tempSeg.ssUpDown == "U" && tempSeg.ssAngle >= x.bendAngle)
                                     {
-                                        att = run.Segments[x.segID - 1].ssAngle - x.bendAngle / 2.0;
+                                        att = tempSeg.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * pie) / 360;
                                     }
                                     else
@@ -933,9 +935,9 @@ namespace PullPlanner.Controllers
                             fnRad = x.ssAngle - x.bendAngle / 2;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
-                        else if ((x.ssAngle == 0 & x.segID > 1 & x.bendType == PullPlanner.Properties.Resources.N) &  x.ssUpDown == "U" & x.ssAngle >= x.bendAngle)
+                        else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == PullPlanner.Properties.Resources.N & tempSeg.ssUpDown == "U" & tempSeg.ssAngle >= x.bendAngle)
                         {
-                            fnRad = run.Segments[x.segID - 1].ssAngle - x.bendAngle / 2.0;
+                            fnRad = tempSeg.ssAngle - x.bendAngle / 2.0;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
                         else
@@ -1241,11 +1243,12 @@ namespace PullPlanner.Controllers
                 tt = run.BackCalcSegments[run.BackCalcSegments.Count - 1].tension;
                 if (tt < TargetTens)
                 {
+                    // Tension of the last coefficient below the target, to compare with tt.
+                    BestTens = tt;
                     BestCOFlow = BestCOFlow + .01;
                 }
                 else
                 { 
-                    BestTens = run.BackCalcSegments[run.BackCalcSegments.Count - 1].tension;
                     break;
                 }
                 count1++;
@@ -1272,7 +1275,8 @@ namespace PullPlanner.Controllers
         //combine the second to last segment and last segment for in same direction without third bend
         public void Combine(List<Segment> segIn)
         {
-            segIn.ForEach(x =>
+            // A copy is walked, as segments are removed from segIn on the way.
+            segIn.ToList().ForEach(x =>
             {
                 //'second to last segment
                 if (x.segID == segIn.Count - 1)

@@ -32,14 +32,15 @@ namespace PullPlanner.Controllers
                 }
                 catch (Exception ex)
                 {
-                    // Any failure to delete is logged and ends the export. Only the file-in-use
-                    // code below also shows the user a message.
+                    // Any failure to delete is logged, shown to the user and ends the export.
                     Display.ErrorLogger(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString());
                     //File is open
                     if (ex.HResult == -2147024864)
                     {
                         MessageBox.Show(Properties.Resources.File_is_being_used_Close_it_an);
                     }
+                    else
+                        MessageBox.Show(ex.Message, Properties.Resources.Error);
                     return;
                 }
             }

@@ -33,11 +33,7 @@ namespace PullPlanner.Controllers
         public static BindingList<T> CopySeg<T>(BindingList<T> segFrom)
         {
             BindingList<T> blLstSegs = new BindingList<T>();
-            string[] lstItem = {"segID", "pullId", "ssAngle", "ssUpDown", "ssLengths", "bendType", "bendUpDown", "bendRads", "bendAngle", "FC", "RollerAdd", "PPD"};
-
-            // Only items whose ToString() text equals one of these names are copied; any other
-            // item is dropped, so an empty list comes back if none match.
-            foreach (var item in segFrom.Where(item => lstItem.Contains(item.ToString())))
+            foreach (var item in segFrom)
             {
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
                 {
@@ -50,11 +46,11 @@ namespace PullPlanner.Controllers
             return blLstSegs;
         }
         /// <summary>
-        /// A null element yields an empty string instead of throwing.
+        /// The element's text; a null element yields an empty string instead of throwing.
         /// </summary>
         public static string ElementValueNull(this XmlElement element)
         {
-            if (element != null) return element.Value;
+            if (element != null) return element.InnerText;
             return "";
         }
     }

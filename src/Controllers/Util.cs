@@ -27,9 +27,11 @@ namespace PullPlanner.Controllers {
 	/// </summary>
 	public class Util {
 		public static void convertbmptoico() {
-			var image =  Image.FromFile(@"C:\PullPlanner\PullPlanner\Resources\Norterix.bmp");
-			var bitmap = new Bitmap(image);
-			bitmap.Save(@"C:\PullPlanner\PullPlanner\Resources\Norterix.ico", ImageFormat.Icon);
+			using (var image =  Image.FromFile(@"C:\PullPlanner\PullPlanner\Resources\Norterix.bmp"))
+			using (var bitmap = new Bitmap(image))
+			using (var icon = Icon.FromHandle(bitmap.GetHicon()))
+			using (var file = File.Create(@"C:\PullPlanner\PullPlanner\Resources\Norterix.ico"))
+				icon.Save(file);
 		}
 		
 		static bool DecimalComma = false;
@@ -164,13 +166,15 @@ namespace PullPlanner.Controllers {
             var xdoc = new XDocument();
             xdoc = XDocument.Load(i.ToString());
 
+            // One FLDateTime, LastFile pair is written per entry, in list order.
+            xdoc.Root.Element("LastFiles").RemoveAll();
             RecFiles.ForEach(x => {
 
                 // The "o" round-trip format keeps the full date, time and offset, so the value
                 // parses back exactly.
-                xdoc.Root.Element("LastFiles").Element("FLDateTime").Value = x.DTStamp.ToString("o");
+                xdoc.Root.Element("LastFiles").Add(new XElement("FLDateTime", x.DTStamp.ToString("o")));
 
-                xdoc.Root.Element("LastFiles").Element("LastFile").Value = x.FileName;
+                xdoc.Root.Element("LastFiles").Add(new XElement("LastFile", x.FileName));
 
             });
 
@@ -243,9 +247,9 @@ namespace PullPlanner.Controllers {
 				string xmlPath = PullPlannerIniFile;
 				var    myXmlDoc = new XDocument();
 				myXmlDoc = XDocument.Load(xmlPath.ToString());
-				var newElements = new XElement("PPIni");
+				// A missing DefaultPath is added to the settings element the getters read.
+				var newElements = myXmlDoc.Root.Element("PPIni");
 				newElements.Add(new XElement("DefaultPath", strFile.ToString()));
-				myXmlDoc.Element("PPini").Add(newElements);
 				   myXmlDoc.Save(PullPlannerIniFile);
 			}
 			
@@ -408,6 +412,7 @@ namespace PullPlanner.Controllers {
 			else
 				value=textBox.Text;
 			form.Close();
+			form.Dispose();
 			return dialogResult;
 		}
 
@@ -448,7 +453,7 @@ namespace PullPlanner.Controllers {
 			// Any exception, including a DNS failure or timeout, is reported as no connection.
 			try {
 				var request = WebRequest.Create("http://www.norterix.com");
-				var response = (HttpWebResponse)request.GetResponse();
+				using (var response = (HttpWebResponse)request.GetResponse())
 				if (response == null || response.StatusCode!=HttpStatusCode.OK)
 					return false;
 				else
@@ -508,6 +513,7 @@ namespace PullPlanner.Controllers {
 			// The typed text is written back whatever button closed the dialog, including Cancel.
 			value=textBox.Text;
 			textBox.Focus();
+			form.Dispose();
             return dialogResult;
 		}
 
@@ -562,10 +568,14 @@ namespace PullPlanner.Controllers {
 			form.ShowOnTopMode=ShowFormOnTopMode.AboveParent;
 			form.StartPosition=FormStartPosition.CenterParent;
 			DialogResult dialogResult=form.ShowDialog();
-			// Both fields are parsed after any result, Cancel included. Empty or non-numeric text
-			// throws FormatException, and parsing follows the current culture's decimal separator.
-			tension=Convert.ToDouble(textBoxTension.Text);
-			radius=Convert.ToDouble(textBoxRadius.Text);
+			// Both fields are parsed only on OK, so Cancel leaves the ref values as they were. Empty or
+			// non-numeric text throws FormatException, and parsing follows the current culture's
+			// decimal separator.
+			if (dialogResult == DialogResult.OK) {
+				tension=Convert.ToDouble(textBoxTension.Text);
+				radius=Convert.ToDouble(textBoxRadius.Text);
+			}
+			form.Dispose();
 			return dialogResult;
 		}
 
@@ -629,13 +639,17 @@ namespace PullPlanner.Controllers {
             form.ShowOnTopMode = ShowFormOnTopMode.AboveParent;
             form.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = form.ShowDialog();
-            // Each value is assigned as soon as it parses. If a later field throws, the earlier
-            // ref values have already changed.
-            CableOuterDiameter = Convert.ToDouble(textBoxCableOuterDiameter.Text);
-            CableWeigh = Convert.ToDouble(textBoxCableWeigh.Text);
-            // ToInt32 rejects fractional text such as "2.5" with a FormatException. The two
-            // doubles above are already assigned by then.
-            NumberOfCables = Convert.ToInt32(textBoxNumberOfCables.Text);
+            // The values are parsed only on OK, each assigned as soon as it parses. If a later field
+            // throws, the earlier ref values have already changed.
+            if (dialogResult == DialogResult.OK)
+            {
+                CableOuterDiameter = Convert.ToDouble(textBoxCableOuterDiameter.Text);
+                CableWeigh = Convert.ToDouble(textBoxCableWeigh.Text);
+                // ToInt32 rejects fractional text such as "2.5" with a FormatException. The two
+                // doubles above are already assigned by then.
+                NumberOfCables = Convert.ToInt32(textBoxNumberOfCables.Text);
+            }
+            form.Dispose();
             return dialogResult;
         }
 
@@ -691,10 +705,14 @@ namespace PullPlanner.Controllers {
             form.ShowOnTopMode = ShowFormOnTopMode.AboveParent;
             form.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = form.ShowDialog();
-            // As in the roller dialog, both values are parsed even on Cancel. Invalid text throws
+            // As in the roller dialog, both values are parsed only on OK. Invalid text throws
             // before the result is returned.
-            HighFriction = Convert.ToDouble(textBoxHighFriction.Text);
-            CutOff = Convert.ToDouble(textBoxCutOff.Text);
+            if (dialogResult == DialogResult.OK)
+            {
+                HighFriction = Convert.ToDouble(textBoxHighFriction.Text);
+                CutOff = Convert.ToDouble(textBoxCutOff.Text);
+            }
+            form.Dispose();
             return dialogResult;
         }
 
@@ -741,6 +759,7 @@ namespace PullPlanner.Controllers {
 			form.ShowOnTopMode=ShowFormOnTopMode.AboveParent;
 			form.StartPosition=FormStartPosition.CenterParent;
 			DialogResult dialogResult=form.ShowDialog();
+			form.Dispose();
 			return dialogResult;
 		}
 
@@ -781,8 +800,8 @@ namespace PullPlanner.Controllers {
 		///     Balloon Tip for NotifyIcon object.
 		/// </summary>
 		public static void showBalloon(string title, string body) {
-			// Each call creates a new tray icon and makes it visible. Title and body are changed
-			// only when they are not null.
+			// Each call creates a new tray icon, shows the balloon and disposes the icon when the
+			// balloon closes or is clicked. Title and body are changed only when they are not null.
 			var form = new NotifyIcon();
 			form.Visible=true; // make visible in system tray
 			if(title!=null)
@@ -790,6 +809,10 @@ namespace PullPlanner.Controllers {
 			if(body!=null)
 				form.BalloonTipText=body;
 			form.Icon=SystemIcons.Application;
+			EventHandler done = (s, e) => form.Dispose();
+			form.BalloonTipClosed += done;
+			form.BalloonTipClicked += done;
+			form.ShowBalloonTip(5000);
 		}
 
 		#endregion NotifyIcon functions
@@ -801,11 +824,14 @@ namespace PullPlanner.Controllers {
 		public static bool fileExsistsOnURL(string URL) {
 			bool result = false;
 			var webRequest = (HttpWebRequest)WebRequest.Create(URL);
-			// GetResponse throws WebException for 404 and other error statuses, so those cases
-			// propagate instead of returning false. The response is disposed after the status is
-			// read.
-			using(var webResponse = (HttpWebResponse)webRequest.GetResponse())
-				result=(webResponse.StatusCode==HttpStatusCode.OK);
+			// GetResponse throws WebException for 404 and other error statuses; those give false.
+			// The response is disposed after the status is read.
+			try {
+				using(var webResponse = (HttpWebResponse)webRequest.GetResponse())
+					result=(webResponse.StatusCode==HttpStatusCode.OK);
+			} catch(WebException) {
+				result = false;
+			}
 			return result;
 		}
 

@@ -537,7 +537,7 @@ namespace PullPlanner.Models
             _MaxTension = MaxTension1;
             _TargetTension = TargetTension1;
             _MaxSWPressure = MaxSWPressure1;
-            _SegmentsChanged = SegmentsChanged1;
+            SegmentsChanged = SegmentsChanged1;
         }
         /// <summary>
         /// Appends to the cables of the PD argument, which need not be this instance. A null dbc

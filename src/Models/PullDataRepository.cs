@@ -142,8 +142,8 @@ namespace PullPlanner.Models
         }
 
         /// <summary>
-        /// Writes the whole settings file. With no recent files an empty pair is kept, because
-        /// Util.SaveRecentFiles writes into the first pair.
+        /// Writes the whole settings file. With no recent files an empty pair is kept, as in the
+        /// shipped settings file.
         /// </summary>
         public void CreatePPIni(string path, PullIni ini)
         {

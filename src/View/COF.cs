@@ -281,7 +281,7 @@ namespace PullPlanner.View
             //Capture Return and tab
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                if (textEditCOF.EditValue.ToString() != string.Empty && textEditCOF.EditValue != null)
+                if (textEditCOF.EditValue != null && textEditCOF.EditValue.ToString() != string.Empty)
                 {
                     var args = new EventArgs();
                     simpleButtonOk.Focus();

@@ -192,7 +192,7 @@ namespace PullPlanner.View
         private void listBoxLub_SelectedValueChanged(object sender, EventArgs e)
         {
             // Each selection handler writes straight into ChosenLub, which is the caller's object;
-            // only the OK handler also writes the coefficients.
+            // only the OK handler also writes the coefficients, and Cancel restores the names.
             ChosenLub.LubricantName = listBoxLub.SelectedValue.ToString();
             ConduitbindingSource.DataSource = Repository.LubData.Where(x => x.LubricantName == listBoxLub.SelectedValue).
                                                 Select(x => x.Conduit).Distinct().ToList();
@@ -272,6 +272,10 @@ namespace PullPlanner.View
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
+            // The selection handlers wrote into the caller's lubricant; Cancel puts back what it held.
+            ChosenLub.LubricantName = Lub1;
+            ChosenLub.Conduit = Conduit1;
+            ChosenLub.Jacket = Jacket1;
             this.Close();
         }
 
@@ -377,6 +381,7 @@ namespace PullPlanner.View
             resources.ApplyResources(this.simpleButtonCancel, "simpleButtonCancel");
             this.simpleButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
             // 
             // simpleButtonOk
             // 

@@ -314,11 +314,11 @@ namespace PullPlanner.View
                         bCIEnglish.Checked = true;
                         break;
                     case "Kilograms":
-                        bCINewtons.Checked = true;
+                        bCIKilograms.Checked = true;
                         break;
 
                     case "KiloNewtons":
-                        bCIKilograms.Checked = true;
+                        bCINewtons.Checked = true;
                         break;
                     default:
                         return;
@@ -417,9 +417,8 @@ namespace PullPlanner.View
                 }
                 else
                 {
-                    // The full path of the last file, not its folder, is given as the starting
-                    // location.
-                    openPullFile.InitialDirectory = Path.GetFullPath(fn);
+                    // The last file's folder is given as the starting location.
+                    openPullFile.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(fn));
                 }
                 // Cancelling the dialog leaves everything unchanged, including the child that was
                 // already closed above.
@@ -607,10 +606,8 @@ namespace PullPlanner.View
                 {
                      var form = ((ViewPull) ActiveMdiChild);
                     // Keeps a name that already ends in "xpll". Otherwise its last three
-                    // characters are swapped for "xpll" with string.Replace, which changes every
-                    // place that three-character run appears in the path, not only the end. For
-                    // example "job.xml" becomes "job.xpll".
-                    var filename = form.FilePd.FileName.EndsWith("xpll") ? form.FilePd.FileName : form.FilePd.FileName.Replace(form.FilePd.FileName.Substring(form.FilePd.FileName.Length - 3, 3), "xpll");
+                    // characters are swapped for "xpll", so "job.xml" becomes "job.xpll".
+                    var filename = form.FilePd.FileName.EndsWith("xpll") ? form.FilePd.FileName : form.FilePd.FileName.Substring(0, form.FilePd.FileName.Length - 3) + "xpll";
                     //File views are created  in Metric so just need to  covert back to KN
                     //these are the only values affected as the cable is not read kg
                     form.FilePd.Metoreng = "KiloNewtons";
@@ -631,7 +628,7 @@ namespace PullPlanner.View
                     {
                         childForm.Show();
                     }
-                        form.SetUpUnitLabel("KiloNewtons");
+                        childForm.SetUpUnitLabel("KiloNewtons");
                     rpgUnits.Enabled = false;
                 }
             }
@@ -822,9 +819,10 @@ namespace PullPlanner.View
         }
 
         /// <summary>
-        /// The file at filePath is overwritten each time. The caller opens it afterwards.
+        /// The file at filePath is overwritten each time. Returns whether it was; the caller opens
+        /// it only then.
         /// </summary>
-        private static void DownloadFile(string url, string filePath)
+        private static bool DownloadFile(string url, string filePath)
         {
             try
             {
@@ -832,12 +830,16 @@ namespace PullPlanner.View
                 {
                     webClient.DownloadFile(url, filePath);
                 }
+                return true;
             }
             catch (Exception ex)
             {
-                // Only this one HResult shows a message. All other download failures are silent.
+                // The file in use has its own message; any other failure says the file can't be had.
                 if(ex.HResult==-2146233079)
                 MessageBox.Show(Resources.HelpFileIsOpened);
+                else
+                MessageBox.Show(Resources.Filecannotbeaccessednow);
+                return false;
 
 
 
@@ -850,7 +852,7 @@ namespace PullPlanner.View
 
             string url = Resources.HttpWwwNorterixComTechPp40helpPdf;
             string filePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Polywater\PP40HelpEN.pdf");
-            DownloadFile(url, filePath);
+            if (DownloadFile(url, filePath))
             
                 
                         if (System.IO.File.Exists(filePath)) Process.Start(filePath);

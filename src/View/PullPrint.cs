@@ -516,7 +516,7 @@ namespace PullPlanner.View {
                 if (run.Metoreng == "KiloNewtons") {
                     stringPrintIt += Resources.InptCap35;
                 }
-                if (run.Metoreng == "Metric2") {
+                if (run.Metoreng == "Kilograms") {
                     stringPrintIt += Resources.InptCap20;
                 }
                 stringPrintIt += nl;
@@ -548,7 +548,7 @@ namespace PullPlanner.View {
 
         /// <summary>
         /// Writes grid rows as comma-separated, upper-cased text, then renames the file to a .dat
-        /// extension. The last row and the last column are both left out by the Count - 1 bounds.
+        /// extension, replacing an earlier one. The last row is left out by the Count - 1 bound.
         /// </summary>
         public void WriteToTextFile(DataGridView dgv) {
 
@@ -558,21 +558,21 @@ namespace PullPlanner.View {
                 for (int rowsCount = 0; rowsCount < dgv.Rows.Count - 1; rowsCount++) {
                     StringBuilder strLine = new StringBuilder();
 
-                    for (int colCount = 0; colCount < dgv.Rows[rowsCount].Cells.Count - 1; colCount++) {
+                    for (int colCount = 0; colCount < dgv.Rows[rowsCount].Cells.Count; colCount++) {
                         // A comma is added only once the line already has text. This means a
                         // leading empty cell adds no separator.
                         if (!string.IsNullOrEmpty(strLine.ToString())) {
                             strLine.Append(",");
                         }
-                        // Value.ToString() is called on every written cell, so a null cell value
-                        // throws here.
-                        strLine.Append(dgv.Rows[rowsCount].Cells[colCount].Value.ToString().ToUpper());
+                        // An empty cell (null value) is written as empty text.
+                        strLine.Append(dgv.Rows[rowsCount].Cells[colCount].Value?.ToString().ToUpper());
                     }
                     outputFile.WriteLine(strLine.ToString());
                 }
             }
             // The rename happens only after the using block, so the writer is closed and flushed
             // before the move.
+            File.Delete(Path.ChangeExtension(filePath, "dat"));
             File.Move(filePath, Path.ChangeExtension(filePath, "dat"));
         }
 
