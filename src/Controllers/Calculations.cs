@@ -32,7 +32,7 @@ namespace PullPlanner.Controllers
             cons.ForEach(it => run.Totcables += it.NumberOfCables);
             cons.ForEach(it => run.TotalWeight += it.NumberOfCables * it.CableWeight);
             cons.ForEach(it => run.AverageOD += it.NumberOfCables * it.CableOuterDiameter);
-            cons.ForEach(it => run.SumSqOD += it.NumberOfCables * Math.Pow(it.CableOuterDiameter, (double)2));
+            cons.ForEach(it => run.SumSqOD += it.NumberOfCables * Math.Pow(it.CableOuterDiameter, 2));
         }
         
         // Weight Correction Factor
@@ -70,7 +70,7 @@ namespace PullPlanner.Controllers
                             conCoef = run.ConduitInnerDiameter / run.AverageOD;
 
                             // Conduit Fill %
-                            run.ConduitFill = Math.Round(100 * run.SumSqOD / (Math.Pow(run.ConduitInnerDiameter, (double)2)), 1);
+                            run.ConduitFill = Math.Round(100 * run.SumSqOD / (Math.Pow(run.ConduitInnerDiameter, 2)), 1);
 
                             // Total Weight
                             run.TotalWeight = Math.Round(run.TotalWeight, 3);
@@ -98,7 +98,7 @@ namespace PullPlanner.Controllers
                                 if (run.CableTriplex)
                                 {                                 
                                     run.CableConfigurationString = PullPlanner.Properties.Resources.MsgCap119;
-                                    run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), (double)2))));
+                                    run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), 2))));
                                     run.CableWeightCorrectionFactor = Math.Round(run.CableWeightCorrectionFactor, 2);
                                     if (Double.IsNaN(run.CableWeightCorrectionFactor))
                                     {
@@ -118,14 +118,14 @@ namespace PullPlanner.Controllers
                                     if (conCoef > 2.15 && conCoef <= 2.5)
                                     {                                                                                
                                         run.CableJamString = PullPlanner.Properties.Resources._Check_Cable_Clearance_Jamming;
-                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), (double)2))));
+                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), 2))));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                         run.CableWeightCorrectionFactor = Math.Round(run.CableWeightCorrectionFactor, 2);
                                     }
                                     if (conCoef > 2.5)
                                     {
                                         run.CableJamString = PullPlanner.Properties.Resources._No_Jamming_Possible_Triplexed;
-                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), (double)2))));
+                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), 2))));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                     }
 
@@ -146,7 +146,7 @@ namespace PullPlanner.Controllers
                                     {
                                         run.CableConfigurationString = PullPlanner.Properties.Resources.MsgCap133;
                                         run.CableJamString = PullPlanner.Properties.Resources._Jamming_Not_Assessed + PullPlanner.Properties.Resources._Check_Clearance;
-                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), (double)2))));
+                                        run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), 2))));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                         
                                     }
@@ -154,7 +154,7 @@ namespace PullPlanner.Controllers
                                     {
                                         run.CableConfigurationString = PullPlanner.Properties.Resources.Cradled;
                                         run.CableJamString = PullPlanner.Properties.Resources._Jamming_Not_Probable;
-                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), (double)2.0));
+                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), 2.0));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                     }
 
@@ -162,14 +162,14 @@ namespace PullPlanner.Controllers
                                     {
                                         run.CableConfigurationString = PullPlanner.Properties.Resources.Cradled;                                        
                                         run.CableJamString = PullPlanner.Properties.Resources._Jamming_Is_Probable;
-                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), (double)2.0));
+                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), 2.0));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                     }
                                     if (conCoef > 3.1)
                                     {
                                         run.CableConfigurationString = PullPlanner.Properties.Resources.Cradled;                                        
                                         run.CableJamString = PullPlanner.Properties.Resources._Jamming_Not_Probable;
-                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), (double)2.0));
+                                        run.CableWeightCorrectionFactor = 1 + (4 / 3.0) * (Math.Pow((run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD)), 2.0));
                                         run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
                                     }
                                 }
@@ -209,7 +209,7 @@ namespace PullPlanner.Controllers
                                 }
                                 else
                                 {
-                                    run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), (double)2))));
+                                    run.CableWeightCorrectionFactor = 1 / (Math.Sqrt(1 - (Math.Pow(run.AverageOD / (run.ConduitInnerDiameter - run.AverageOD), 2))));
                                     run.CableConfigurationString = PullPlanner.Properties.Resources._Two_Cables;
                                     run.CableJamString = PullPlanner.Properties.Resources._Jamming_Not_Probable;
                                     run.CableWCFString = PullPlanner.Properties.Resources.TextCap131;//"Cable Weight Multiplying Factor";
@@ -411,7 +411,7 @@ namespace PullPlanner.Controllers
                             double bendCmt = Convert.ToDouble(run.CableWeightCorrectionFactor * x.bendCOF * bendAngle);
                             double eMu = (Math.Exp(bendCmt) + Math.Exp(-1 * bendCmt)) / 2;
                             double eMu1 = (Math.Exp(bendCmt) - Math.Exp(-1 * bendCmt)) / 2;
-                            double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), (double)2)));
+                            double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2)));
 
                             if (tempTension < 0 & !PPDFlag) { tempTension = 0; }
 
@@ -584,7 +584,7 @@ namespace PullPlanner.Controllers
                                     if (x.bendType == "VD" && x.bendUpDown == "U")
                                     {
                                         tempTension = tempTension * Math.Exp(bendCmt);
-                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), (double)2)) * (1 - Math.Exp(bendCmt) *
+                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
                                             (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0)));
                                         tempTension = tempTension + tempCalc;
                                     }
@@ -625,7 +625,7 @@ namespace PullPlanner.Controllers
                                 {
                                     if (x.bendType == "VD" && x.bendUpDown == "D")
                                     {
-                                        tempTension = tempTension * Math.Exp(bendCmt) + Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, (double)2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
+                                        tempTension = tempTension * Math.Exp(bendCmt) + Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
                                     }
                                 }
 
@@ -659,7 +659,7 @@ namespace PullPlanner.Controllers
                                 {
                                     if (x.bendType == "VU" && x.bendUpDown == "U")
                                     {
-                                        tempTension = tempTension * Math.Exp(bendCmt) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, (double)2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
+                                        tempTension = tempTension * Math.Exp(bendCmt) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
                                     }
                                 }
 
@@ -698,7 +698,7 @@ namespace PullPlanner.Controllers
                                     if (x.bendType == "VU" && x.bendUpDown == "D")
                                     {
                                         tempTension = tempTension * Math.Exp(bendCmt);
-                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), (double)2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
+                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
                                         tempTension = tempTension - tempCalc;
                                     }
                                 }
@@ -915,7 +915,7 @@ namespace PullPlanner.Controllers
                     double bendCmt = Convert.ToDouble(run.CableWeightCorrectionFactor * x.bendCOF * bendAngle);
                     double eMu = (Math.Exp(bendCmt) + Math.Exp(-1 * bendCmt)) / 2;
                     double eMu1 = (Math.Exp(bendCmt) - Math.Exp(-1 * bendCmt)) / 2;
-                    double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), (double)2)));                    
+                    double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2)));                    
 
                     // 'Add one roller load
                     if (x.bendType == PullPlanner.Properties.Resources.R) { tenslast = tenslast + x.RollerAdd; }
@@ -955,7 +955,7 @@ namespace PullPlanner.Controllers
                         if ((x.bendType == "VD" && x.bendUpDown == "U"))
                         { 
                             tenslast = tenslast * Math.Exp(Convert.ToDouble(bendCmt));
-                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), (double)2)) * (1 - Math.Exp(bendCmt) *
+                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
                                 (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0))));
                             tenslast = tenslast + tempCalc;
                         }
@@ -997,7 +997,7 @@ namespace PullPlanner.Controllers
                     {
                         if (x.bendType == "VD" & x.bendUpDown == "D")
                         {
-                            tenslast = tenslast * Math.Exp(bendCmt) + Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, (double)2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
+                            tenslast = tenslast * Math.Exp(bendCmt) + Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
                         }
                     }
 
@@ -1030,7 +1030,7 @@ namespace PullPlanner.Controllers
                     {
                         if (x.bendType == "VU" & x.bendUpDown == "U")
                         {
-                            tenslast = tenslast * Math.Exp(Convert.ToDouble(bendCmt)) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, (double)2)) * (Math.Exp(Convert.ToDouble(bendCmt)) - Math.Cos(bendAngle)));
+                            tenslast = tenslast * Math.Exp(Convert.ToDouble(bendCmt)) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(Convert.ToDouble(bendCmt)) - Math.Cos(bendAngle)));
                         }
                     }
 
@@ -1069,7 +1069,7 @@ namespace PullPlanner.Controllers
                         if (x.bendType == "VU" & x.bendUpDown == "D")
                         {
                             tenslast = tenslast * Math.Exp(bendCmt);
-                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), (double)2)) * (1 - Math.Exp(Convert.ToDouble(bendCmt)) * Math.Cos(bendAngle))));
+                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(Convert.ToDouble(bendCmt)) * Math.Cos(bendAngle))));
                             tenslast = tenslast - tempCalc;
                         }
 
