@@ -385,7 +385,7 @@ namespace PullPlanner.Controllers
                             if (x.bendCOF == 0 & x.bendType != "R") { x.bendCOF = run.COF; }
 
                             double ssRads = (x.ssAngle * 2 * pie) / 360;
-                            double ssCof = Math.Round(Convert.ToDouble(x.ssCOF * run.CableWeightCorrectionFactor), 5);
+                            double ssCof = Math.Round(x.ssCOF * run.CableWeightCorrectionFactor, 5);
 
                             if (x.segID > 1)
                             { tempTension = tempSeg.tension; }
@@ -394,8 +394,8 @@ namespace PullPlanner.Controllers
                             if (tempTension < 0 & !PPDFlag) { tempTension = 0; }
 
                             if (x.ssAngle == 0) { tempTension = tempTension + ssCof * run.TotalWeight * x.ssLengths; }
-                            if (x.ssUpDown == PullPlanner.Properties.Resources.U) { tempTension = tempTension + Convert.ToDouble(run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) + ssCof * Math.Cos(ssRads))); }
-                            if (x.ssUpDown == PullPlanner.Properties.Resources.D) { tempTension = tempTension + Convert.ToDouble((-1 * run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) - ssCof * Math.Cos(ssRads)))); }
+                            if (x.ssUpDown == PullPlanner.Properties.Resources.U) { tempTension = tempTension + (run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) + ssCof * Math.Cos(ssRads))); }
+                            if (x.ssUpDown == PullPlanner.Properties.Resources.D) { tempTension = tempTension + (-1 * run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) - ssCof * Math.Cos(ssRads))); }
 
                             if (run.Metoreng == "KiloNewtons")
                             {
@@ -406,12 +406,12 @@ namespace PullPlanner.Controllers
                                 x.ssTension = Math.Round(tempTension, 0);
                             }
 
-                            double bendCof = Math.Round(Convert.ToDouble(x.bendCOF * run.CableWeightCorrectionFactor), 5);
+                            double bendCof = Math.Round(x.bendCOF * run.CableWeightCorrectionFactor, 5);
                             double bendAngle = Math.Round(x.bendAngle * 2 * pie / 360, 4);
-                            double bendCmt = Convert.ToDouble(run.CableWeightCorrectionFactor * x.bendCOF * bendAngle);
+                            double bendCmt = run.CableWeightCorrectionFactor * x.bendCOF * bendAngle;
                             double eMu = (Math.Exp(bendCmt) + Math.Exp(-1 * bendCmt)) / 2;
                             double eMu1 = (Math.Exp(bendCmt) - Math.Exp(-1 * bendCmt)) / 2;
-                            double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2)));
+                            double Rbsr = run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2));
 
                             if (tempTension < 0 & !PPDFlag) { tempTension = 0; }
 
@@ -447,7 +447,7 @@ namespace PullPlanner.Controllers
                                         att = bendAngle / 2;
 
                                     tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                     if (tempTension > 0)
                                     {
                                         tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
@@ -457,7 +457,7 @@ namespace PullPlanner.Controllers
                                         tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
                                     tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                 }
                                 //VerticalDown Bend (down after a bend)
                                 else if (x.bendType == "VD" && x.bendUpDown == "D")
@@ -478,7 +478,7 @@ namespace PullPlanner.Controllers
                                         att = bendAngle / 2;
 
                                     tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                     if (tempTension > 0)
                                     {
                                         tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
@@ -488,7 +488,7 @@ namespace PullPlanner.Controllers
                                         tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
                                     tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                 }
                                 //VertUp Bend (up after a bend)
                                 else if (x.bendType == "VU" && x.bendUpDown == "U")
@@ -509,7 +509,7 @@ namespace PullPlanner.Controllers
                                         att = bendAngle / 2;
 
                                     tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                     if (tempTension > 0)
                                     {
                                         tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
@@ -519,7 +519,7 @@ namespace PullPlanner.Controllers
                                         tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
                                     tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                 }
                                 //VertUp Bend (down after a bend)
                                 else if (x.bendType == "VU" && x.bendUpDown == "D")
@@ -538,7 +538,7 @@ namespace PullPlanner.Controllers
                                         att = bendAngle / 2;
 
                                     tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                     if (tempTension > 0)
                                     {
                                         tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
@@ -548,16 +548,16 @@ namespace PullPlanner.Controllers
                                         tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
                                     tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                 }
                             }
                             else
                             {
                                 //Horizontal Bend
-                                if (x.bendType == PullPlanner.Properties.Resources.H) { tempTension = (tempTension * eMu + eMu1 * Math.Sqrt((Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight) * x.bendRads, 2)))); }
+                                if (x.bendType == PullPlanner.Properties.Resources.H) { tempTension = (tempTension * eMu + eMu1 * Math.Sqrt((Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight * x.bendRads, 2)))); }
 
                                 //VerticalDown Bend (up after a bend)
-                                if (x.bendType == PullPlanner.Properties.Resources.VD & x.bendUpDown == PullPlanner.Properties.Resources.U & tempTension <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                                if (x.bendType == PullPlanner.Properties.Resources.VD & x.bendUpDown == PullPlanner.Properties.Resources.U & tempTension <= run.TotalWeight * x.bendRads)
                                 {
                                     if (x.ssUpDown == "U" && x.ssAngle >= x.bendAngle)
                                     {
@@ -572,12 +572,12 @@ namespace PullPlanner.Controllers
                                     else
                                         att = bendAngle / 2;
 
-                                    tempTension = tempTension + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
-                                    tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                                    tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
+                                    tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
 
-                                    tempTension = tempTension + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                 }
                                 else
                                 {
@@ -591,7 +591,7 @@ namespace PullPlanner.Controllers
                                 }
 
                                 //VerticalDown Bend (down after a bend)
-                                if (x.bendType == "VD" & x.bendUpDown == PullPlanner.Properties.Resources.D & tempTension <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                                if (x.bendType == "VD" & x.bendUpDown == PullPlanner.Properties.Resources.D & tempTension <= run.TotalWeight * x.bendRads)
                                 {
                                     if (x.ssUpDown == "D")
                                     {
@@ -608,18 +608,18 @@ namespace PullPlanner.Controllers
                                     else
                                         att = bendAngle / 2;
 
-                                    tempTension = tempTension - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                     if (tempTension > 0)
                                     {
-                                        tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                                        tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
                                     }
                                     else
                                     {
-                                        tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2)) + 2 * tempTension;
+                                        tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
-                                    tempTension = tempTension - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                 }
                                 else
                                 {
@@ -631,7 +631,7 @@ namespace PullPlanner.Controllers
 
 
                                 //VertUp Bend (up after a bend)
-                                if (x.bendType == "VU" & x.bendUpDown == "U" & tempTension <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                                if (x.bendType == "VU" & x.bendUpDown == "U" & tempTension <= run.TotalWeight * x.bendRads)
                                 {
                                     if (x.ssUpDown == "U")
                                     {
@@ -648,12 +648,12 @@ namespace PullPlanner.Controllers
                                     else
                                         att = bendAngle / 2;
 
-                                    tempTension = tempTension + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
-                                    tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                                    tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
+                                    tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
 
-                                    tempTension = tempTension + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) + bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension + run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) + bendCof * Math.Cos(att)) / 2;
                                 }
                                 else
                                 {
@@ -664,7 +664,7 @@ namespace PullPlanner.Controllers
                                 }
 
                                 //VertUp Bend (down after a bend)
-                                if (x.bendType == "VU" & x.bendUpDown == "D" & tempTension <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                                if (x.bendType == "VU" & x.bendUpDown == "D" & tempTension <= run.TotalWeight * x.bendRads)
                                 {
                                     if ((x.ssUpDown == "D") && x.ssAngle >= x.bendAngle)
                                     {
@@ -679,19 +679,19 @@ namespace PullPlanner.Controllers
                                     else
                                         att = bendAngle / 2;
 
-                                    tempTension = tempTension - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
 
                                     if (tempTension > 0)
                                     {
-                                        tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                                        tempTension = tempTension * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2));
                                     }
                                     else
                                     {
-                                        tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2)) + 2 * tempTension;
+                                        tempTension = (-1 * tempTension) * eMu + eMu1 * Math.Sqrt(Math.Pow(tempTension, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tempTension;
                                     }
-                                    tempTension = tempTension - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                        (Math.Sin(Convert.ToDouble(att)) - bendCof * Math.Cos(Convert.ToDouble(att))) / 2;
+                                    tempTension = tempTension - run.TotalWeight * x.bendRads * bendAngle *
+                                        (Math.Sin(att) - bendCof * Math.Cos(att)) / 2;
                                 }
                                 else
                                 {
@@ -731,32 +731,32 @@ namespace PullPlanner.Controllers
                                 //Single Cabling
                                 if (run.Totcables == 1 && x.bendType != "N" && x.bendType != String.Empty)
                                 {
-                                    x.sideWallPressure = Convert.ToDouble(x.tension / x.bendRads);
+                                    x.sideWallPressure = x.tension / x.bendRads;
                                 }
 
                                 //Two Cables
                                 if (run.Totcables == 2 && (x.bendType != "N" && x.bendType != String.Empty))
                                 {
-                                    x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                                    x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                                 }
 
                                 //Three Cables
                                 if (run.Totcables == 3 && (x.bendType != "N" && x.bendType != String.Empty) && run.CableConfigurationString == PullPlanner.Properties.Resources.Cradled)
                                 {
                                     //cradled
-                                    x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * ((3 * run.CableWeightCorrectionFactor - 2) / 3));
+                                    x.sideWallPressure = (x.tension / x.bendRads) * ((3 * run.CableWeightCorrectionFactor - 2) / 3);
                                 }
                                 if (run.Totcables == 3 && (x.bendType != "N" && x.bendType != String.Empty) && run.CableConfigurationString == PullPlanner.Properties.Resources.MsgCap133)
                                 {
-                                    x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                                    x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                                 }
                                 if (run.Totcables == 3 && (x.bendType != "N" && x.bendType != String.Empty) && run.CableConfigurationString == PullPlanner.Properties.Resources.MsgCap119)
                                 {//'Three Cables - TRIPLEX
-                                    x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                                    x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                                 }
                                 if (run.Totcables >= 4 && (x.bendType != "N" && x.bendType != String.Empty))
                                 { //More than Four Cables
-                                    x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                                    x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                                 }
                             }
 
@@ -892,13 +892,13 @@ namespace PullPlanner.Controllers
                     if (x.bendCOF == 0) { x.bendCOF = run.BackCalcCOF; }
 
                     double ssRads = (x.ssAngle * 2 * pie) / 360;
-                    double ssCof = Math.Round(Convert.ToDouble(x.ssCOF * run.CableWeightCorrectionFactor), 5);
+                    double ssCof = Math.Round(x.ssCOF * run.CableWeightCorrectionFactor, 5);
                     tenslast = x.segID > 1 ? tempSeg.tension : run.Inconten;
 
                     if (tenslast < 0) { tenslast = 0; }
                     if (x.ssAngle == 0) { tenslast = tenslast + ssCof * run.TotalWeight * x.ssLengths; }
-                    if (x.ssUpDown == PullPlanner.Properties.Resources.U) { tenslast = tenslast + Convert.ToDouble(run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) + ssCof * Math.Cos(ssRads))); }
-                    if (x.ssUpDown == PullPlanner.Properties.Resources.D) { tenslast = tenslast + Convert.ToDouble(-1 * run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) - ssCof * Math.Cos(ssRads))); }
+                    if (x.ssUpDown == PullPlanner.Properties.Resources.U) { tenslast = tenslast + (run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) + ssCof * Math.Cos(ssRads))); }
+                    if (x.ssUpDown == PullPlanner.Properties.Resources.D) { tenslast = tenslast + (-1 * run.TotalWeight * x.ssLengths * (Math.Sin(ssRads) - ssCof * Math.Cos(ssRads))); }
 
 
                     if (run.Metoreng == "KiloNewtons")
@@ -910,12 +910,12 @@ namespace PullPlanner.Controllers
                         x.ssTension = Math.Round(tenslast, 0);
                     }
 
-                    double bendCof = Math.Round(Convert.ToDouble(x.bendCOF * run.CableWeightCorrectionFactor), 5);
+                    double bendCof = Math.Round(x.bendCOF * run.CableWeightCorrectionFactor, 5);
                     double bendAngle = Math.Round(x.bendAngle * 2 * pie / 360, 4);
-                    double bendCmt = Convert.ToDouble(run.CableWeightCorrectionFactor * x.bendCOF * bendAngle);
+                    double bendCmt = run.CableWeightCorrectionFactor * x.bendCOF * bendAngle;
                     double eMu = (Math.Exp(bendCmt) + Math.Exp(-1 * bendCmt)) / 2;
                     double eMu1 = (Math.Exp(bendCmt) - Math.Exp(-1 * bendCmt)) / 2;
-                    double Rbsr = Convert.ToDouble(run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2)));                    
+                    double Rbsr = run.TotalWeight * x.bendRads / (1 + Math.Pow((bendCof), 2));                    
 
                     // 'Add one roller load
                     if (x.bendType == PullPlanner.Properties.Resources.R) { tenslast = tenslast + x.RollerAdd; }
@@ -923,12 +923,12 @@ namespace PullPlanner.Controllers
                     if (x.bendType == "PPD") { tenslast = tenslast - x.PPD; }
 
                     //Horizontal Bend
-                    if (x.bendType == PullPlanner.Properties.Resources.H) { tenslast = (tenslast * eMu + eMu1 * Math.Sqrt((Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight) * x.bendRads, 2)))); }
+                    if (x.bendType == PullPlanner.Properties.Resources.H) { tenslast = (tenslast * eMu + eMu1 * Math.Sqrt((Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight * x.bendRads, 2)))); }
 
                     double fnRad = 0;
 
                     //VerticalDown Bend (up after a bend)
-                    if (x.bendType == PullPlanner.Properties.Resources.VD & x.bendUpDown == PullPlanner.Properties.Resources.U & tenslast <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                    if (x.bendType == PullPlanner.Properties.Resources.VD & x.bendUpDown == PullPlanner.Properties.Resources.U & tenslast <= run.TotalWeight * x.bendRads)
                     {
                         if ((x.ssUpDown == "U") && x.ssAngle >= x.bendAngle)
                         {
@@ -943,26 +943,26 @@ namespace PullPlanner.Controllers
                         else
                             fnRad = bendAngle / 2;
 
-                        tenslast = tenslast + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) + bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
-                        tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                        tenslast = tenslast + run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) + bendCof * Math.Cos(fnRad)) / 2;
+                        tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2));
 
-                        tenslast = tenslast + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                                (Math.Sin(Convert.ToDouble(fnRad)) + bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast + run.TotalWeight * x.bendRads * bendAngle *
+                                (Math.Sin(fnRad) + bendCof * Math.Cos(fnRad)) / 2;
                     }
                     else
                     { 
                         if ((x.bendType == "VD" && x.bendUpDown == "U"))
                         { 
-                            tenslast = tenslast * Math.Exp(Convert.ToDouble(bendCmt));
-                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
-                                (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0))));
+                            tenslast = tenslast * Math.Exp(bendCmt);
+                            double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
+                                (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0)));
                             tenslast = tenslast + tempCalc;
                         }
                     }
 
                     //VerticalDown Bend (down after a bend)
-                    if (x.bendType == "VD" & x.bendUpDown == PullPlanner.Properties.Resources.D & tenslast <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                    if (x.bendType == "VD" & x.bendUpDown == PullPlanner.Properties.Resources.D & tenslast <= run.TotalWeight * x.bendRads)
                     {
                         if (x.ssUpDown == "D")
                         {
@@ -979,19 +979,19 @@ namespace PullPlanner.Controllers
                         else
                             fnRad = bendAngle / 2;
 
-                        tenslast = tenslast - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) - bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast - run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) - bendCof * Math.Cos(fnRad)) / 2;
                         if (tenslast > 0)
                         {
-                            tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                            tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2));
                         }
                         else
                         {
-                            tenslast = (-1 * tenslast) * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2)) + 2 * tenslast;
+                            tenslast = (-1 * tenslast) * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tenslast;
                         }
 
-                        tenslast = tenslast - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) - bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast - run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) - bendCof * Math.Cos(fnRad)) / 2;
                     }
                     else
                     {
@@ -1002,7 +1002,7 @@ namespace PullPlanner.Controllers
                     }
 
                     //VertUp Bend (up after a bend)
-                    if (x.bendType == "VU" & x.bendUpDown == "U" & tenslast <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                    if (x.bendType == "VU" & x.bendUpDown == "U" & tenslast <= run.TotalWeight * x.bendRads)
                     {
                         if (x.ssUpDown == "U")
                         {
@@ -1019,23 +1019,23 @@ namespace PullPlanner.Controllers
                         else
                             fnRad = bendAngle / 2;
 
-                        tenslast = tenslast + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) + bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
-                        tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                        tenslast = tenslast + run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) + bendCof * Math.Cos(fnRad)) / 2;
+                        tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2));
 
-                        tenslast = tenslast + Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) + bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast + run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) + bendCof * Math.Cos(fnRad)) / 2;
                     }
                     else
                     {
                         if (x.bendType == "VU" & x.bendUpDown == "U")
                         {
-                            tenslast = tenslast * Math.Exp(Convert.ToDouble(bendCmt)) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(Convert.ToDouble(bendCmt)) - Math.Cos(bendAngle)));
+                            tenslast = tenslast * Math.Exp(bendCmt) - Rbsr * (2 * bendCof * Math.Sin(bendAngle) - (1 - Math.Pow(bendCof, 2)) * (Math.Exp(bendCmt) - Math.Cos(bendAngle)));
                         }
                     }
 
                     //VertUp Bend (down after a bend)
-                    if (x.bendType == "VU" & x.bendUpDown == "D" & tenslast <= Convert.ToDouble(run.TotalWeight) * x.bendRads)
+                    if (x.bendType == "VU" & x.bendUpDown == "D" & tenslast <= run.TotalWeight * x.bendRads)
                     {
                         if ((x.ssUpDown == "D" && x.ssAngle >= x.bendAngle))
                         {
@@ -1050,26 +1050,26 @@ namespace PullPlanner.Controllers
                         else
                             fnRad = bendAngle / 2;
 
-                        tenslast = tenslast - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) - bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast - run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) - bendCof * Math.Cos(fnRad)) / 2;
 
                         if (tenslast > 0)
                         {
-                            tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2));
+                            tenslast = tenslast * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2));
                         }
                         else
                         {
-                            tenslast = (-1 * tenslast) * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(Convert.ToDouble(run.TotalWeight), 2)) + 2 * tenslast;
+                            tenslast = (-1 * tenslast) * eMu + eMu1 * Math.Sqrt(Math.Pow(tenslast, 2) + Math.Pow(run.TotalWeight, 2)) + 2 * tenslast;
                         }
-                        tenslast = tenslast - Convert.ToDouble(run.TotalWeight) * x.bendRads * bendAngle *
-                            (Math.Sin(Convert.ToDouble(fnRad)) - bendCof * Math.Cos(Convert.ToDouble(fnRad))) / 2;
+                        tenslast = tenslast - run.TotalWeight * x.bendRads * bendAngle *
+                            (Math.Sin(fnRad) - bendCof * Math.Cos(fnRad)) / 2;
                     }
                     else
                     {
                         if (x.bendType == "VU" & x.bendUpDown == "D")
                         {
                             tenslast = tenslast * Math.Exp(bendCmt);
-                            double tempCalc = Convert.ToDouble(Rbsr * (2 * bendCof * Math.Exp(Convert.ToDouble(bendCmt)) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(Convert.ToDouble(bendCmt)) * Math.Cos(bendAngle))));
+                            double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
                             tenslast = tenslast - tempCalc;
                         }
 
@@ -1101,34 +1101,34 @@ namespace PullPlanner.Controllers
                         //'Single Cabling
                         if (run.Totcables == 1 && x.bendType != "N" && x.bendType != String.Empty)
                         {
-                            x.sideWallPressure = Convert.ToDouble(x.tension / x.bendRads);
+                            x.sideWallPressure = x.tension / x.bendRads;
                         }
 
                         //'Two Cables
                         if (run.Totcables == 2 && x.bendType != "N" && x.bendType != String.Empty)
                         {
-                            x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                            x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                         }
 
                         //'Three Cables
                         if (run.Totcables == 3 && x.bendType != "N" && x.bendType != String.Empty && run.CableConfigurationString == PullPlanner.Properties.Resources.Cradled)
                         {
                             //'cradled
-                            x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * ((3 * run.CableWeightCorrectionFactor - 2) / 3));
+                            x.sideWallPressure = (x.tension / x.bendRads) * ((3 * run.CableWeightCorrectionFactor - 2) / 3);
                         }
                         if (run.Totcables == 3 && x.bendType != "N" && x.bendType != String.Empty && run.CableConfigurationString == PullPlanner.Properties.Resources.MsgCap133)
                         {
-                            x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                            x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                         }
                         if (run.Totcables == 3 && x.bendType != "N" && x.bendType != String.Empty && run.CableConfigurationString == PullPlanner.Properties.Resources.MsgCap119)
                         {   //'Three Cables - TRIPLEX
-                            x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                            x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                         }
 
                         if (run.Totcables >= 4 && x.bendType != "N" && x.bendType != String.Empty)
                         {
                             //'More than Four Cables
-                            x.sideWallPressure = Convert.ToDouble((x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2));
+                            x.sideWallPressure = (x.tension / x.bendRads) * (run.CableWeightCorrectionFactor / 2);
                         }
                     }
 
