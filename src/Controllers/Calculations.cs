@@ -316,7 +316,6 @@ namespace PullPlanner.Controllers
                 if (!run.CheckToCalcSeg())
                 { return; }
 
-                double lowestNumber = Math.Pow(1, -10);
                 double pie = 4 * Math.Atan(1);
 
                 //Convert to LIST so we can use the ForEach extension
@@ -1198,10 +1197,9 @@ namespace PullPlanner.Controllers
         {
 
             double temp = 0;   //Set the Back calc COF            
-            double BestCOFlow = 0, BestCOF;
+            double BestCOFlow = 0;
 
             double TargetTens = 0;
-            double TempTens = 0;
             double BestTens = 0;
             double newcof1 = 0;            
 
@@ -1509,7 +1507,6 @@ namespace PullPlanner.Controllers
             {
                 Boolean oFlag;
                 oFlag = false;
-                int newSegListCount = 0;
                 int count = 0;
                 while (oFlag == false && count < segList.Count)
                 {
@@ -1604,7 +1601,6 @@ namespace PullPlanner.Controllers
                         }
                         oFlag = true;
                     }
-                    newSegListCount = segList.Count;
                     count++;
                 }
             }
