@@ -583,9 +583,8 @@ namespace PullPlanner.Controllers
                                     if (x.bendType == "VD" && x.bendUpDown == "U")
                                     {
                                         tempTension = tempTension * Math.Exp(bendCmt);
-                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
+                                        tempTension = tempTension + Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
                                             (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0)));
-                                        tempTension = tempTension + tempCalc;
                                     }
                                 }
 
@@ -697,8 +696,7 @@ namespace PullPlanner.Controllers
                                     if (x.bendType == "VU" && x.bendUpDown == "D")
                                     {
                                         tempTension = tempTension * Math.Exp(bendCmt);
-                                        double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
-                                        tempTension = tempTension - tempCalc;
+                                        tempTension = tempTension - Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
                                     }
                                 }
                             }
@@ -954,9 +952,8 @@ namespace PullPlanner.Controllers
                         if ((x.bendType == "VD" && x.bendUpDown == "U"))
                         { 
                             tenslast = tenslast * Math.Exp(bendCmt);
-                            double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
+                            tenslast = tenslast + Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) *
                                 (Convert.ToInt16(Math.Cos(bendAngle) * 100) / 100.0)));
-                            tenslast = tenslast + tempCalc;
                         }
                     }
 
@@ -1068,8 +1065,7 @@ namespace PullPlanner.Controllers
                         if (x.bendType == "VU" & x.bendUpDown == "D")
                         {
                             tenslast = tenslast * Math.Exp(bendCmt);
-                            double tempCalc = Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
-                            tenslast = tenslast - tempCalc;
+                            tenslast = tenslast - Rbsr * (2 * bendCof * Math.Exp(bendCmt) * Math.Sin(bendAngle) + (1 - Math.Pow((bendCof), 2)) * (1 - Math.Exp(bendCmt) * Math.Cos(bendAngle)));
                         }
 
                     }
