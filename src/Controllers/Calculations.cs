@@ -375,9 +375,9 @@ namespace PullPlanner.Controllers
                         {
 
                             double tempTension = run.Inconten; // used for internal calculations only, dynamically changing  
-                            Segment tempSeg = new Segment();
+                            Segment prevSeg = new Segment();
                             if (x.segID > 1)
-                            { tempSeg = seg[x.segID - 2]; }
+                            { prevSeg = seg[x.segID - 2]; }
 
                             x.sideWallPressure = 0;
                             if (x.ssCOF == 0) { x.ssCOF = run.COF; }
@@ -387,7 +387,7 @@ namespace PullPlanner.Controllers
                             double ssCof = Math.Round(x.ssCOF * run.CableWeightCorrectionFactor, 5);
 
                             if (x.segID > 1)
-                            { tempTension = tempSeg.tension; }
+                            { tempTension = prevSeg.tension; }
 
                             //Allow negative COF for PPD
                             if (tempTension < 0 & !PPDFlag) { tempTension = 0; }
@@ -437,9 +437,9 @@ namespace PullPlanner.Controllers
                                         att = x.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * 3.1416) / 360;
                                     }
-                                    else if (x.ssAngle == 0 && x.segID > 1 && tempSeg.bendType == "N" && tempSeg.ssUpDown == "U" && tempSeg.ssAngle >= x.bendAngle)
+                                    else if (x.ssAngle == 0 && x.segID > 1 && prevSeg.bendType == "N" && prevSeg.ssUpDown == "U" && prevSeg.ssAngle >= x.bendAngle)
                                     {
-                                        att = tempSeg.ssAngle - x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * 3.1416) / 360;
                                     }
                                     else
@@ -467,9 +467,9 @@ namespace PullPlanner.Controllers
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * 3.1416) / 360;
                                     }
-                                    else if (x.ssAngle == 0 && x.segID > 1 && tempSeg.bendType == "N" && tempSeg.ssUpDown == "D")
+                                    else if (x.ssAngle == 0 && x.segID > 1 && prevSeg.bendType == "N" && prevSeg.ssUpDown == "D")
                                     {
-                                        att = tempSeg.ssAngle + x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle + x.bendAngle / 2.0;
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * 3.1416) / 360;
                                     }
@@ -498,9 +498,9 @@ namespace PullPlanner.Controllers
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * 3.1416) / 360;
                                     }
-                                    else if (x.ssAngle == 0 && x.segID > 1 && tempSeg.bendType == "N" && tempSeg.ssUpDown == "U")
+                                    else if (x.ssAngle == 0 && x.segID > 1 && prevSeg.bendType == "N" && prevSeg.ssUpDown == "U")
                                     {
-                                        att = tempSeg.ssAngle + x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle + x.bendAngle / 2.0;
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * 3.1416) / 360;
                                     }
@@ -528,9 +528,9 @@ namespace PullPlanner.Controllers
                                         att = x.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * 3.1416) / 360;
                                     }
-                                    else if (x.ssAngle == 0 && x.segID > 1 && tempSeg.bendType == "N" && tempSeg.ssUpDown == "D" && tempSeg.ssAngle >= x.bendAngle)
+                                    else if (x.ssAngle == 0 && x.segID > 1 && prevSeg.bendType == "N" && prevSeg.ssUpDown == "D" && prevSeg.ssAngle >= x.bendAngle)
                                     {
-                                        att = tempSeg.ssAngle - x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * 3.1416) / 360;
                                     }
                                     else
@@ -563,9 +563,9 @@ namespace PullPlanner.Controllers
                                         att = x.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * pie) / 360;
                                     }
-                                    else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == PullPlanner.Properties.Resources.N && tempSeg.ssUpDown == "U" && tempSeg.ssAngle >= x.bendAngle)
+                                    else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == PullPlanner.Properties.Resources.N && prevSeg.ssUpDown == "U" && prevSeg.ssAngle >= x.bendAngle)
                                     {
-                                        att = tempSeg.ssAngle - x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * pie) / 360;
                                     }
                                     else
@@ -597,9 +597,9 @@ namespace PullPlanner.Controllers
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * pie) / 360;
                                     }
-                                    else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "D")
+                                    else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" && prevSeg.ssUpDown == "D")
                                     {
-                                        att = tempSeg.ssAngle + x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle + x.bendAngle / 2.0;
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * pie) / 360;
                                     }
@@ -637,9 +637,9 @@ namespace PullPlanner.Controllers
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * pie) / 360;
                                     }
-                                    else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "U")
+                                    else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" && prevSeg.ssUpDown == "U")
                                     {
-                                        att = tempSeg.ssAngle + x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle + x.bendAngle / 2.0;
                                         if (att > 90) { att = 90; }
                                         att = (att * 2 * pie) / 360;
                                     }
@@ -669,9 +669,9 @@ namespace PullPlanner.Controllers
                                         att = x.ssAngle - x.bendAngle / 2;
                                         att = (att * 2 * pie) / 360;
                                     }
-                                    else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "D" && tempSeg.ssAngle >= x.bendAngle)
+                                    else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" && prevSeg.ssUpDown == "D" && prevSeg.ssAngle >= x.bendAngle)
                                     {
-                                        att = tempSeg.ssAngle - x.bendAngle / 2.0;
+                                        att = prevSeg.ssAngle - x.bendAngle / 2.0;
                                         att = (att * 2 * pie) / 360;
                                     }
                                     else
@@ -880,9 +880,9 @@ namespace PullPlanner.Controllers
 
                 seg.ForEach(x =>
                 {
-                    Segment tempSeg = new Segment();
+                    Segment prevSeg = new Segment();
                     if (x.segID > 1)
-                    { tempSeg = seg[x.segID - 2]; }
+                    { prevSeg = seg[x.segID - 2]; }
 
                     x.sideWallPressure = 0;
                     if (x.ssCOF == 0) { x.ssCOF = run.BackCalcCOF; }
@@ -890,7 +890,7 @@ namespace PullPlanner.Controllers
 
                     double ssRads = (x.ssAngle * 2 * pie) / 360;
                     double ssCof = Math.Round(x.ssCOF * run.CableWeightCorrectionFactor, 5);
-                    tenslast = x.segID > 1 ? tempSeg.tension : run.Inconten;
+                    tenslast = x.segID > 1 ? prevSeg.tension : run.Inconten;
 
                     if (tenslast < 0) { tenslast = 0; }
                     if (x.ssAngle == 0) { tenslast = tenslast + ssCof * run.TotalWeight * x.ssLengths; }
@@ -932,9 +932,9 @@ namespace PullPlanner.Controllers
                             fnRad = x.ssAngle - x.bendAngle / 2;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
-                        else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == PullPlanner.Properties.Resources.N & tempSeg.ssUpDown == "U" & tempSeg.ssAngle >= x.bendAngle)
+                        else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == PullPlanner.Properties.Resources.N & prevSeg.ssUpDown == "U" & prevSeg.ssAngle >= x.bendAngle)
                         {
-                            fnRad = tempSeg.ssAngle - x.bendAngle / 2.0;
+                            fnRad = prevSeg.ssAngle - x.bendAngle / 2.0;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
                         else
@@ -966,9 +966,9 @@ namespace PullPlanner.Controllers
                             if (fnRad > 90) { fnRad = 90; }
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
-                        else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" && tempSeg.ssUpDown == "D")
+                        else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" && prevSeg.ssUpDown == "D")
                         {
-                            fnRad = tempSeg.ssAngle + x.bendAngle / 2.0;
+                            fnRad = prevSeg.ssAngle + x.bendAngle / 2.0;
                             if (fnRad > 90) { fnRad = 90; }
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
@@ -1006,9 +1006,9 @@ namespace PullPlanner.Controllers
                             if (fnRad > 90) { fnRad = 90; }
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
-                        else if (x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" & tempSeg.ssUpDown == "U")
+                        else if (x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" & prevSeg.ssUpDown == "U")
                         {
-                            fnRad = tempSeg.ssAngle + x.bendAngle / 2.0;
+                            fnRad = prevSeg.ssAngle + x.bendAngle / 2.0;
                             if (fnRad > 90) { fnRad = 90; }
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
@@ -1038,9 +1038,9 @@ namespace PullPlanner.Controllers
                             fnRad = x.ssAngle - x.bendAngle / 2.0;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
-                        else if ((x.ssAngle == 0 & x.segID > 1 & tempSeg.bendType == "N" & tempSeg.ssUpDown == "D" & tempSeg.ssAngle >= x.bendAngle))
+                        else if ((x.ssAngle == 0 & x.segID > 1 & prevSeg.bendType == "N" & prevSeg.ssUpDown == "D" & prevSeg.ssAngle >= x.bendAngle))
                         {
-                            fnRad = tempSeg.ssAngle - x.bendAngle / 2.0;
+                            fnRad = prevSeg.ssAngle - x.bendAngle / 2.0;
                             fnRad = (fnRad * 2 * pie) / 360;
                         }
                         else
