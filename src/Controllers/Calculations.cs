@@ -1192,30 +1192,30 @@ namespace PullPlanner.Controllers
         public void BackCalculate(PullData run)
         {
 
-            double temp = 0;   //Set the Back calc COF            
+            double trialCOF = 0;   //Set the Back calc COF            
             double BestCOFlow = 0;
 
             double TargetTens = 0;
             double BestTens = 0;
-            double newcof1 = 0;            
+            double newCOF = 0;            
 
             double diffNew;
             double diffDefault;
 
             TargetTens = run.TargetTension;
             //Use this ... seems to give a more accurate result much quicker
-            temp = 0.1;
+            trialCOF = 0.1;
 
             double Tens;
             Tens = 0;
             int count = 0;
             while (count<=1000)            
             {
-                CalcBack(run, temp);
+                CalcBack(run, trialCOF);
                 Tens = run.BackCalcSegments[run.BackCalcSegments.Count - 1].tension;
                 if (Tens < TargetTens)
                 {  
-                    temp = temp + .1;  
+                    trialCOF = trialCOF + .1;  
                 }
                 else
                 {
@@ -1225,20 +1225,20 @@ namespace PullPlanner.Controllers
             }
 
 
-            BestCOFlow = Math.Round(temp - .09, 2, MidpointRounding.AwayFromZero);
+            BestCOFlow = Math.Round(trialCOF - .09, 2, MidpointRounding.AwayFromZero);
 
-            double tt;
-            tt = 0;
+            double fineTens;
+            fineTens = 0;
             BestTens = 0;
             int count1 = 0;
             while (count1<=9)
             {
                 CalcBack(run, BestCOFlow);
-                tt = run.BackCalcSegments[run.BackCalcSegments.Count - 1].tension;
-                if (tt < TargetTens)
+                fineTens = run.BackCalcSegments[run.BackCalcSegments.Count - 1].tension;
+                if (fineTens < TargetTens)
                 {
-                    // Tension of the last coefficient below the target, to compare with tt.
-                    BestTens = tt;
+                    // Tension of the last coefficient below the target, to compare with fineTens.
+                    BestTens = fineTens;
                     BestCOFlow = BestCOFlow + .01;
                 }
                 else
@@ -1249,20 +1249,20 @@ namespace PullPlanner.Controllers
             }
 
             //            'Release 3.11
-            diffNew = Math.Round(Math.Abs(tt - TargetTens), 2);
+            diffNew = Math.Round(Math.Abs(fineTens - TargetTens), 2);
             diffDefault = Math.Round(Math.Abs(BestTens - TargetTens), 2);
             if (diffNew <= diffDefault)
-                newcof1 = BestCOFlow;
+                newCOF = BestCOFlow;
             else
-                newcof1 = BestCOFlow - 0.01;
+                newCOF = BestCOFlow - 0.01;
 
-            if (newcof1 < 0.01 || newcof1 > 5)
+            if (newCOF < 0.01 || newCOF > 5)
             {
-                newcof1 = run.COF;
+                newCOF = run.COF;
             }
-            CalcBack(run, newcof1);
+            CalcBack(run, newCOF);
 
-            run.BackCalcCOF = (newcof1);
+            run.BackCalcCOF = (newCOF);
 
         }
 
