@@ -256,7 +256,7 @@ namespace PullPlanner.Controllers
         }     
 
 
-        public void CableBigHandler(string handle, string mess, PullData run, int LastCableId)
+        public void CableBigHandler(string handle, string message, PullData run, int LastCableId)
         {
          
 
@@ -1501,10 +1501,10 @@ namespace PullPlanner.Controllers
             }
             else
             {
-                Boolean oFlag;
-                oFlag = false;
+                Boolean inserted;
+                inserted = false;
                 int count = 0;
-                while (oFlag == false && count < segList.Count)
+                while (inserted == false && count < segList.Count)
                 {
                     if (segList[count].ssLengths > 0 & segList[count].bendType != "N")
                     {
@@ -1534,7 +1534,7 @@ namespace PullPlanner.Controllers
                                 segList[intCt + 1].bendCOF = 0;
                             }
                         }
-                        oFlag = true;                        
+                        inserted = true;                        
                     }
                     else if (segList[0].ssLengths > 0 && segList[0].bendType == "N")
                     {
@@ -1564,7 +1564,7 @@ namespace PullPlanner.Controllers
                                 segList[intCt + 1].bendCOF = 0;
                             }
                         }
-                        oFlag = true;
+                        inserted = true;
                     }
                     else if (segList[0].ssLengths == 0 & segList[0].bendType != "N")
                     {
@@ -1595,7 +1595,7 @@ namespace PullPlanner.Controllers
 
                             }
                         }
-                        oFlag = true;
+                        inserted = true;
                     }
                     count++;
                 }
@@ -1701,10 +1701,10 @@ namespace PullPlanner.Controllers
 
                 if (run.ConduitPoor == true)
                 {
-                    double dlgA;
-                    dlgA = dblQty;
+                    double dblQtyBefore;
+                    dblQtyBefore = dblQty;
                     dblQty = dblQty * 1.25;
-                    if (Math.Ceiling(dblQty) == Math.Ceiling(dlgA))
+                    if (Math.Ceiling(dblQty) == Math.Ceiling(dblQtyBefore))
                     {
                         dblQty = dblQty + 1;
                     }
