@@ -244,7 +244,7 @@ namespace PullPlanner.View
                             }
 
                             //first guess for half angle
-                            double TempRadiusOrAngle = 1.6; 
+                            double halfAngle = 1.6; 
 
                             // Coarse pass: steps of 0.001 rad until the estimate reaches C/L. It
                             // then backs up one step and refines in 1e-7 rad steps, so the half
@@ -252,21 +252,21 @@ namespace PullPlanner.View
                             // 0 to pi/2 range.
                             for (int k = 1; k <= 3000; k++)
                             {
-                                double EstimateFactor = Math.Sin(TempRadiusOrAngle) / TempRadiusOrAngle;
+                                double EstimateFactor = Math.Sin(halfAngle) / halfAngle;
                                 if (EstimateFactor < (BendC / BendL))
                                 {
-                                    TempRadiusOrAngle = TempRadiusOrAngle - .001;
+                                    halfAngle = halfAngle - .001;
                                 }
                                 else
                                 {
-                                    TempRadiusOrAngle = TempRadiusOrAngle + .001;
+                                    halfAngle = halfAngle + .001;
                                     
                                     for (int i = 1; i <= 10000; i++) 
                                     {
-                                        EstimateFactor = Math.Sin(TempRadiusOrAngle) / TempRadiusOrAngle;
+                                        EstimateFactor = Math.Sin(halfAngle) / halfAngle;
                                         if (EstimateFactor < (BendC / BendL))
                                         {
-                                            TempRadiusOrAngle = TempRadiusOrAngle - .0000001;
+                                            halfAngle = halfAngle - .0000001;
                                         }
                                         else
                                         {
@@ -281,7 +281,7 @@ namespace PullPlanner.View
 
                             // The search found the half angle, so it is doubled to give the full
                             // bend angle.
-                            BendAR = 2 * TempRadiusOrAngle;
+                            BendAR = 2 * halfAngle;
                             BendA  = Math.Round(Convert.ToInt16((180 * BendAR / 3.14159) * 10) / 10.0, 2);
 
                             textEditA.Text = Resources.res3 + Convert.ToString(BendA);
@@ -330,25 +330,25 @@ namespace PullPlanner.View
 
 
                                 //first guess for half angle
-                                double TempRadiusOrAngle = 0.0000001; 
+                                double halfAngle = 0.0000001; 
 
                                 for (int k = 1; k <= 3000; k++)
                                 {
-                                    double EstimateFactor = (1 - Math.Cos(TempRadiusOrAngle)) / TempRadiusOrAngle;
+                                    double EstimateFactor = (1 - Math.Cos(halfAngle)) / halfAngle;
                                     if (EstimateFactor < (2 * BendS / BendL))
                                     {
-                                        TempRadiusOrAngle = TempRadiusOrAngle + .001;
+                                        halfAngle = halfAngle + .001;
                                     }
                                     else
                                     {
-                                        TempRadiusOrAngle = TempRadiusOrAngle - .001;
+                                        halfAngle = halfAngle - .001;
                                         
                                         for(int i = 1; i <= 10000; i++) 
                                         {
-                                            EstimateFactor = (1 - Math.Cos(TempRadiusOrAngle)) / TempRadiusOrAngle;
+                                            EstimateFactor = (1 - Math.Cos(halfAngle)) / halfAngle;
                                             if (EstimateFactor < (2 * BendS / BendL))
                                             {
-                                                TempRadiusOrAngle = TempRadiusOrAngle + .0000001;
+                                                halfAngle = halfAngle + .0000001;
                                             }
                                             else
                                             {
@@ -359,7 +359,7 @@ namespace PullPlanner.View
                                     } 
                                 }
 
-                                BendAR = 2 * TempRadiusOrAngle;
+                                BendAR = 2 * halfAngle;
                                 BendA  = Math.Round(Convert.ToInt16((180 * BendAR / 3.14159) * 10) / 10.0, 2);
 
                                 textEditA.Text = Resources.res3 + Convert.ToString(BendA);
@@ -877,25 +877,25 @@ namespace PullPlanner.View
                 }
 
                 //first guess for half angle
-                double TempRadiusOrAngle = 1.6;
+                double halfAngle = 1.6;
 
                 for (int k = 1; k <= 3000; k++)
                 {
-                    double EstimateFactor = Math.Sin(TempRadiusOrAngle) / TempRadiusOrAngle;
+                    double EstimateFactor = Math.Sin(halfAngle) / halfAngle;
                     if (EstimateFactor < (BendC / BendL))
                     {
-                        TempRadiusOrAngle = TempRadiusOrAngle - .001;
+                        halfAngle = halfAngle - .001;
                     }
                     else
                     {
-                        TempRadiusOrAngle = TempRadiusOrAngle + .001;
+                        halfAngle = halfAngle + .001;
 
                         for (int i = 1; i <= 10000; i++)
                         {
-                            EstimateFactor = Math.Sin(TempRadiusOrAngle) / TempRadiusOrAngle;
+                            EstimateFactor = Math.Sin(halfAngle) / halfAngle;
                             if (EstimateFactor < (BendC / BendL))
                             {
-                                TempRadiusOrAngle = TempRadiusOrAngle - .0000001;
+                                halfAngle = halfAngle - .0000001;
                             }
                             else
                             {
@@ -905,7 +905,7 @@ namespace PullPlanner.View
                         break;
                     }
                 }
-                BendAR = 2 * TempRadiusOrAngle;
+                BendAR = 2 * halfAngle;
                 BendA = Math.Round(Convert.ToInt16((180 * BendAR / 3.14159) * 10) / 10.0, 2);
 
                 textEditA.Text = Resources.res3 + Convert.ToString(BendA);
@@ -1132,25 +1132,25 @@ namespace PullPlanner.View
                     }
 
                     //first guess for half angle
-                    double TempRadiusOrAngle = 0.0000001;
+                    double halfAngle = 0.0000001;
 
                     for (int k = 1; k <= 3000; k++)
                     {
-                        double EstimateFactor = (1 - Math.Cos(TempRadiusOrAngle)) / TempRadiusOrAngle;
+                        double EstimateFactor = (1 - Math.Cos(halfAngle)) / halfAngle;
                         if (EstimateFactor < (2 * BendS / BendL))
                         {
-                            TempRadiusOrAngle = TempRadiusOrAngle + .001;
+                            halfAngle = halfAngle + .001;
                         }
                         else
                         {
-                            TempRadiusOrAngle = TempRadiusOrAngle - .001;
+                            halfAngle = halfAngle - .001;
 
                             for (int i = 1; i <= 10000; i++)
                             {
-                                EstimateFactor = (1 - Math.Cos(TempRadiusOrAngle)) / TempRadiusOrAngle;
+                                EstimateFactor = (1 - Math.Cos(halfAngle)) / halfAngle;
                                 if (EstimateFactor < (2 * BendS / BendL))
                                 {
-                                    TempRadiusOrAngle = TempRadiusOrAngle + .0000001;
+                                    halfAngle = halfAngle + .0000001;
                                 }
                                 else
                                 {
@@ -1161,7 +1161,7 @@ namespace PullPlanner.View
                         }
                     }
 
-                    BendAR = 2 * TempRadiusOrAngle;
+                    BendAR = 2 * halfAngle;
                     BendA = Math.Round(Convert.ToInt16((180 * BendAR / 3.14159) * 10) / 10.0, 2);
 
                     textEditA.Text = Resources.res3 + Convert.ToString(BendA);
