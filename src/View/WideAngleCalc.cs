@@ -47,7 +47,7 @@ namespace PullPlanner.View
         public string   BendType2;
         public string   BendDirection1;
         public string   BendDirection2;
-        private string   tempstring;
+        private string   enteredText;
         private string Units;
         /// <summary>
         /// Set true only by the Cancel button. It makes FormClosing skip its checks and the split
@@ -114,11 +114,11 @@ namespace PullPlanner.View
         
             if (e.KeyChar == '\r' | e.KeyChar == '\t')
             {
-                tempstring = textEditL.Text;
-                if (tempstring == string.Empty)
+                enteredText = textEditL.Text;
+                if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 // 15707 is about pi times the 5000 radius limit, the arc of a 180-degree bend at
                 // the largest radius accepted.
                 if (tempdouble <= 0 | tempdouble > 15707)
@@ -406,13 +406,13 @@ namespace PullPlanner.View
         private void textEditL_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double tempdouble;
-            tempstring = textEditL.Text;
-            if (tempstring == string.Empty) 
+            enteredText = textEditL.Text;
+            if (enteredText == string.Empty) 
             {
                 return;
             }
             
-            tempdouble = Convert.ToDouble(tempstring);
+            tempdouble = Convert.ToDouble(enteredText);
             if (tempdouble <= 0 | tempdouble > 15707)
             {
                 DisplayWideAngleMessageBox(Resources.MsgCap243E);
@@ -436,11 +436,11 @@ namespace PullPlanner.View
 
             if (e.KeyChar == '\r' | e.KeyChar == '\t')
             {
-                tempstring = textEditR.Text;
-                if (tempstring == string.Empty)
+                enteredText = textEditR.Text;
+                if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 // The radius must be in (0, 5000). The limits for length, chord and rise are built
                 // from this 5000.
                 if (tempdouble <= 0 | tempdouble >= 5000)
@@ -643,11 +643,11 @@ namespace PullPlanner.View
         {
             double tempdouble;
             
-            tempstring = textEditR.Text;
-            if (tempstring == string.Empty) {
+            enteredText = textEditR.Text;
+            if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 if (tempdouble <= 0 | tempdouble >= 5000) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243A);
                     textEditR.Text = string.Empty;
@@ -671,13 +671,13 @@ namespace PullPlanner.View
 
             if (e.KeyChar == '\r' | e.KeyChar == '\t')
             {
-                tempstring = textEditA.Text;
-                if (tempstring == string.Empty)
+                enteredText = textEditA.Text;
+                if (enteredText == string.Empty)
                     return;
                 
                 // The angle is accepted in (0, 180]. Anything over 90 is still solved, but the
                 // split warning is shown.
-                tempdouble = Math.Round(Convert.ToDouble(tempstring), 2);
+                tempdouble = Math.Round(Convert.ToDouble(enteredText), 2);
                 if(tempdouble <= 0 | tempdouble > 180)
                 {
                     DisplayWideAngleMessageBox(Resources.MsgCap243C);
@@ -803,11 +803,11 @@ namespace PullPlanner.View
         private void textEditA_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double tempdouble;
-            tempstring = textEditA.Text;
-            if (tempstring == string.Empty) {
+            enteredText = textEditA.Text;
+            if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 if (tempdouble <= 0 | tempdouble > 180) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243C);
                     textEditA.Text = string.Empty;
@@ -831,11 +831,11 @@ namespace PullPlanner.View
 
         if (e.KeyChar == '\r' | e.KeyChar == '\t')
         {
-             tempstring = textEditC.Text;
-             if (tempstring == string.Empty)
+             enteredText = textEditC.Text;
+             if (enteredText == string.Empty)
                 return;
             
-            tempdouble = Convert.ToDouble(tempstring);
+            tempdouble = Convert.ToDouble(enteredText);
             // 10000 is the diameter of the 5000 radius circle, the longest chord allowed.
             if (tempdouble <= 0 | tempdouble > 10000)
                 {
@@ -1072,11 +1072,11 @@ namespace PullPlanner.View
         private void textEditC_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double tempdouble;
-            tempstring = textEditC.Text;
-            if (tempstring == string.Empty) {
+            enteredText = textEditC.Text;
+            if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 if (tempdouble <= 0 | tempdouble > 10000) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243H);
                     textEditC.Text = string.Empty;
@@ -1098,11 +1098,11 @@ namespace PullPlanner.View
 
              if (e.KeyChar == '\r' | e.KeyChar == '\t')
              {
-                tempstring = textEditS.Text;
-                if (tempstring == string.Empty)
+                enteredText = textEditS.Text;
+                if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(tempstring);
+                tempdouble = Convert.ToDouble(enteredText);
                 // 1464 is the rise of a 90-degree bend at the 5000 radius limit: 5000·(1 − cos
                 // 45°) ≈ 1464.5.
                 if (tempdouble <= 0 | tempdouble > 1464)
@@ -1310,11 +1310,11 @@ namespace PullPlanner.View
 
         private void textEditS_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            tempstring = textEditS.Text;
-            if (tempstring == string.Empty)
+            enteredText = textEditS.Text;
+            if (enteredText == string.Empty)
                 return;
             
-            double tempdouble = Convert.ToDouble(tempstring);
+            double tempdouble = Convert.ToDouble(enteredText);
             if (tempdouble <= 0 | tempdouble > 1464)
             {
                 DisplayWideAngleMessageBox(Resources.MsgCap243I);
