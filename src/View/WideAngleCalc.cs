@@ -102,7 +102,7 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditL_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
 
             // Only this field reacts to Escape here. It closes with ReturnValue set to Cancel and
             // without setting exform.
@@ -118,10 +118,10 @@ namespace PullPlanner.View
                 if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(enteredText);
+                enteredValue = Convert.ToDouble(enteredText);
                 // 15707 is about pi times the 5000 radius limit, the arc of a 180-degree bend at
                 // the largest radius accepted.
-                if (tempdouble <= 0 | tempdouble > 15707)
+                if (enteredValue <= 0 | enteredValue > 15707)
                 {
                     DisplayWideAngleMessageBox(Resources.MsgCap243E);
                     textEditL.Text = string.Empty;
@@ -131,9 +131,9 @@ namespace PullPlanner.View
                 // Convert.ToInt32 rounds to the nearest even integer on a tie, so this keeps one
                 // decimal with banker's rounding. For example 12.25 becomes 122 tenths, which is
                 // 12.2.
-                tempdouble = Math.Round(Convert.ToInt32(tempdouble * 10) / 10.0, 2);
+                enteredValue = Math.Round(Convert.ToInt32(enteredValue * 10) / 10.0, 2);
 
-                BendL = tempdouble;
+                BendL = enteredValue;
                 textEditL.Text = Resources.res3 + Convert.ToString(BendL);
 
                 if (BendR > 0)
@@ -405,24 +405,24 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditL_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
             enteredText = textEditL.Text;
             if (enteredText == string.Empty) 
             {
                 return;
             }
             
-            tempdouble = Convert.ToDouble(enteredText);
-            if (tempdouble <= 0 | tempdouble > 15707)
+            enteredValue = Convert.ToDouble(enteredText);
+            if (enteredValue <= 0 | enteredValue > 15707)
             {
                 DisplayWideAngleMessageBox(Resources.MsgCap243E);
                 textEditL.Text = string.Empty;
                 return;
             }
 
-            tempdouble = Math.Round(Convert.ToInt32(tempdouble * 10) / 10.0, 2);
+            enteredValue = Math.Round(Convert.ToInt32(enteredValue * 10) / 10.0, 2);
 
-            BendL = tempdouble;
+            BendL = enteredValue;
             textEditL.Text = Resources.res3 + Convert.ToString(BendL);
         }
 
@@ -432,7 +432,7 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditR_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
 
             if (e.KeyChar == '\r' | e.KeyChar == '\t')
             {
@@ -440,19 +440,19 @@ namespace PullPlanner.View
                 if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(enteredText);
+                enteredValue = Convert.ToDouble(enteredText);
                 // The radius must be in (0, 5000). The limits for length, chord and rise are built
                 // from this 5000.
-                if (tempdouble <= 0 | tempdouble >= 5000)
+                if (enteredValue <= 0 | enteredValue >= 5000)
                 {
                      DisplayWideAngleMessageBox(Resources.MsgCap243A);
                      textEditR.Text = string.Empty;
                      return;
                 }
 
-                tempdouble = Math.Round(Convert.ToInt32(tempdouble * 10) / 10.0, 2);
+                enteredValue = Math.Round(Convert.ToInt32(enteredValue * 10) / 10.0, 2);
 
-                BendR = tempdouble;
+                BendR = enteredValue;
                 textEditR.Text = Resources.res3 + Convert.ToString(BendR);
 
                 if (BendL > 0)
@@ -641,14 +641,14 @@ namespace PullPlanner.View
 
         private void textEditR_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
             
             enteredText = textEditR.Text;
             if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(enteredText);
-                if (tempdouble <= 0 | tempdouble >= 5000) {
+                enteredValue = Convert.ToDouble(enteredText);
+                if (enteredValue <= 0 | enteredValue >= 5000) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243A);
                     textEditR.Text = string.Empty;
                     return;
@@ -656,7 +656,7 @@ namespace PullPlanner.View
 
                 // This rounds to two decimals, whereas the KeyPress handler keeps only one decimal
                 // for the radius.
-                BendR = System.Math.Round(tempdouble, 2);
+                BendR = System.Math.Round(enteredValue, 2);
                 textEditR.Text = PullPlanner.Properties.Resources.res3 + Convert.ToString(BendR);
             }
         }
@@ -667,7 +667,7 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditA_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
 
             if (e.KeyChar == '\r' | e.KeyChar == '\t')
             {
@@ -677,18 +677,18 @@ namespace PullPlanner.View
                 
                 // The angle is accepted in (0, 180]. Anything over 90 is still solved, but the
                 // split warning is shown.
-                tempdouble = Math.Round(Convert.ToDouble(enteredText), 2);
-                if(tempdouble <= 0 | tempdouble > 180)
+                enteredValue = Math.Round(Convert.ToDouble(enteredText), 2);
+                if(enteredValue <= 0 | enteredValue > 180)
                 {
                     DisplayWideAngleMessageBox(Resources.MsgCap243C);
                     textEditA.Text = string.Empty;
                     return;
                 }
 
-                if (tempdouble > 90)
+                if (enteredValue > 90)
                     DisplayWideAngleMessageBox(Resources.Wide_Angle_Split_Text);
 
-                BendA  = tempdouble;
+                BendA  = enteredValue;
                 BendAR = BendA * 3.14159 / 180;
                 textEditA.Text = Resources.res3 + Convert.ToString(BendA);
 
@@ -802,17 +802,17 @@ namespace PullPlanner.View
 
         private void textEditA_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
             enteredText = textEditA.Text;
             if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(enteredText);
-                if (tempdouble <= 0 | tempdouble > 180) {
+                enteredValue = Convert.ToDouble(enteredText);
+                if (enteredValue <= 0 | enteredValue > 180) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243C);
                     textEditA.Text = string.Empty;
                 } else {
-                    BendA = tempdouble;
+                    BendA = enteredValue;
                     // Full precision: this runs after Leave has solved, and the chord and rise
                     // handlers solve from BendAR as it stands.
                     BendAR = BendA * 3.14159 / 180;
@@ -827,7 +827,7 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditC_KeyPress(object sender, KeyPressEventArgs e)
     {
-        double tempdouble;
+        double enteredValue;
 
         if (e.KeyChar == '\r' | e.KeyChar == '\t')
         {
@@ -835,9 +835,9 @@ namespace PullPlanner.View
              if (enteredText == string.Empty)
                 return;
             
-            tempdouble = Convert.ToDouble(enteredText);
+            enteredValue = Convert.ToDouble(enteredText);
             // 10000 is the diameter of the 5000 radius circle, the longest chord allowed.
-            if (tempdouble <= 0 | tempdouble > 10000)
+            if (enteredValue <= 0 | enteredValue > 10000)
                 {
                 DisplayWideAngleMessageBox(Resources.MsgCap243H);
                     textEditC.Text = string.Empty;
@@ -845,9 +845,9 @@ namespace PullPlanner.View
                 }
 
             //convert to 2 places
-            tempdouble = Convert.ToInt32(tempdouble * 100) / 100.0;
+            enteredValue = Convert.ToInt32(enteredValue * 100) / 100.0;
 
-            BendC = tempdouble;
+            BendC = enteredValue;
             textEditC.Text = Resources.res3 + Convert.ToString(BendC);
 
             if (BendL > 0)
@@ -1071,19 +1071,19 @@ namespace PullPlanner.View
 
         private void textEditC_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
             enteredText = textEditC.Text;
             if (enteredText == string.Empty) {
                 return;
             } else {
-                tempdouble = Convert.ToDouble(enteredText);
-                if (tempdouble <= 0 | tempdouble > 10000) {
+                enteredValue = Convert.ToDouble(enteredText);
+                if (enteredValue <= 0 | enteredValue > 10000) {
                     DisplayWideAngleMessageBox(PullPlanner.Properties.Resources.MsgCap243H);
                     textEditC.Text = string.Empty;
                 } else {
                     //convert to 2 places
-                    tempdouble = System.Math.Round(Convert.ToInt32(tempdouble * 100) / 100.0, 2);
-                    BendC = tempdouble;
+                    enteredValue = System.Math.Round(Convert.ToInt32(enteredValue * 100) / 100.0, 2);
+                    BendC = enteredValue;
                     textEditC.Text = PullPlanner.Properties.Resources.res3 + Convert.ToString(BendC);
                 }
             }
@@ -1094,7 +1094,7 @@ namespace PullPlanner.View
         /// </summary>
         private void textEditS_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double tempdouble;
+            double enteredValue;
 
              if (e.KeyChar == '\r' | e.KeyChar == '\t')
              {
@@ -1102,10 +1102,10 @@ namespace PullPlanner.View
                 if (enteredText == string.Empty)
                     return;
                 
-                tempdouble = Convert.ToDouble(enteredText);
+                enteredValue = Convert.ToDouble(enteredText);
                 // 1464 is the rise of a 90-degree bend at the 5000 radius limit: 5000·(1 − cos
                 // 45°) ≈ 1464.5.
-                if (tempdouble <= 0 | tempdouble > 1464)
+                if (enteredValue <= 0 | enteredValue > 1464)
                 {
                      DisplayWideAngleMessageBox(Resources.MsgCap243I);
                      textEditS.Text = string.Empty;
@@ -1113,7 +1113,7 @@ namespace PullPlanner.View
                 }
 
                 // The rise is stored as typed, with no rounding, unlike the other fields.
-                BendS = tempdouble;
+                BendS = enteredValue;
                 textEditS.Text = Resources.res3 + BendS;
 
                 if (BendL > 0)
@@ -1314,15 +1314,15 @@ namespace PullPlanner.View
             if (enteredText == string.Empty)
                 return;
             
-            double tempdouble = Convert.ToDouble(enteredText);
-            if (tempdouble <= 0 | tempdouble > 1464)
+            double enteredValue = Convert.ToDouble(enteredText);
+            if (enteredValue <= 0 | enteredValue > 1464)
             {
                 DisplayWideAngleMessageBox(Resources.MsgCap243I);
                 textEditS.Text = string.Empty;
             }
             else
             {
-                BendS = tempdouble;
+                BendS = enteredValue;
                 textEditS.Text = Resources.res3 + BendS;
             }
         }
