@@ -85,14 +85,14 @@ namespace PullPlanner.View
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// U is the unit system name. Only the exact string "English" selects the English unit
+        /// units is the unit system name. Only the exact string "English" selects the English unit
         /// captions in the Load handler.
         /// </summary>
-        public WideAngleCalc(string U)
+        public WideAngleCalc(string units)
         {
             InitializeComponent();
             this.Icon = Resources.pp40new;
-            Units = U;
+            Units = units;
         }
 
         /// <summary>
