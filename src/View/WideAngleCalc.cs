@@ -1399,7 +1399,6 @@ namespace PullPlanner.View
         {
             // Unit captions are appended to the designer label text, so Load must run only once
             // per form instance.
-            string local = Units;
             exform = false;
             CmdCalculate_Click(sender, e);
             Label41.Text = Resources.MenuCap94;
@@ -1407,7 +1406,7 @@ namespace PullPlanner.View
             CmdCalculate.Text = Resources.BtnCap29A;
             CmdSegInsert.Text = Resources.BtnCap29B;
    
-            if (local == "English")
+            if (Units == "English")
             {
                 Label35.Text += Resources.res3 + Resources.InptCap38;
                 Label36.Text += Resources.res3 + Resources.InptCap38;
