@@ -106,7 +106,7 @@ namespace PullPlanner.View
 
             // Only this field reacts to Escape here. It closes with ReturnValue set to Cancel and
             // without setting exform.
-            if (e.KeyChar == (char)27) //make escape do the same as a cancel button.
+            if (e.KeyChar == (char)Keys.Escape) //make escape do the same as a cancel button.
             {
                 ReturnValue = DialogResult.Cancel;
                 Close();
