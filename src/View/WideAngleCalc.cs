@@ -1545,8 +1545,7 @@ namespace PullPlanner.View
         {
             if (!frmfilled())
             {
-                KeyPressEventArgs args = new KeyPressEventArgs('\r');
-                textEditS_KeyPress(sender, args);
+                textEditS_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
@@ -1554,8 +1553,7 @@ namespace PullPlanner.View
         {
             if (!frmfilled())
             {
-                KeyPressEventArgs args = new KeyPressEventArgs('\r');
-                textEditL_KeyPress(sender, args);
+                textEditL_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
@@ -1563,8 +1561,7 @@ namespace PullPlanner.View
         {
             if (!frmfilled())
             {
-                KeyPressEventArgs args = new KeyPressEventArgs('\r');
-                textEditR_KeyPress(sender, args);
+                textEditR_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
@@ -1572,8 +1569,7 @@ namespace PullPlanner.View
         {
             if (!frmfilled())
             {
-                KeyPressEventArgs args = new KeyPressEventArgs('\r');
-                textEditA_KeyPress(sender, args);
+                textEditA_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
@@ -1581,8 +1577,7 @@ namespace PullPlanner.View
         {
             if (!frmfilled())
             {
-                KeyPressEventArgs args = new KeyPressEventArgs('\r');
-                textEditC_KeyPress(sender, args);
+                textEditC_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
