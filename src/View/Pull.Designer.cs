@@ -283,7 +283,7 @@ namespace PullPlanner.View
             this.labelControlDefault.AllowHtmlString = true;
             this.labelControlDefault.Cursor = System.Windows.Forms.Cursors.Hand;
             this.labelControlDefault.Name = "labelControlDefault";
-            this.labelControlDefault.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.labelControlDefault.Click += new System.EventHandler(this.labelControlDefault_Click);
             // 
             // backstageViewTabItemAbout
             // 

@@ -762,7 +762,7 @@ namespace PullPlanner.View
         }
         #endregion
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void labelControlDefault_Click(object sender, EventArgs e)
         {
             folderBrowserDialog1.RootFolder = Environment.SpecialFolder.Desktop;
             folderBrowserDialog1.SelectedPath = labelControlDefaultPath.Text;
