@@ -522,7 +522,7 @@ namespace PullPlanner.View
             this.barButtonHelp.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonHelp.ImageOptions.SvgImage")));
             this.barButtonHelp.Name = "barButtonHelp";
             this.barButtonHelp.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.barButtonHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ItemClick);
+            this.barButtonHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonHelp_ItemClick);
             // 
             // barButtonItem1
             // 

@@ -781,7 +781,7 @@ namespace PullPlanner.View
         }
      
 
-        private void barButtonItem_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
                           if (webFileExsists (Resources.HttpWwwNorterixComTechPp40helpPdf))
                  ShowReferneces (Resources.HttpWwwNorterixComTechPp40helpPdf);
