@@ -52,7 +52,7 @@ namespace PullPlanner.View
             this.barButtonItemEditCables = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDirectories = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemConvertCableDB = new DevExpress.XtraBars.BarButtonItem();
-            this.est = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemTest = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonAppClose = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemUpdate = new DevExpress.XtraBars.BarButtonItem();
@@ -130,7 +130,7 @@ namespace PullPlanner.View
             this.barButtonItemEditCables,
             this.barButtonItemDirectories,
             this.barButtonItemConvertCableDB,
-            this.est,
+            this.barButtonItemTest,
             this.barButtonItem5,
             this.barButtonAppClose,
             this.barButtonItemUpdate,
@@ -469,14 +469,14 @@ namespace PullPlanner.View
             this.barButtonItemConvertCableDB.Name = "barButtonItemConvertCableDB";
             this.barButtonItemConvertCableDB.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
-            // est
+            // barButtonItemTest
             // 
-            resources.ApplyResources(this.est, "est");
-            this.est.Id = 2;
-            this.est.ImageOptions.ImageIndex = ((int)(resources.GetObject("est.ImageOptions.ImageIndex")));
-            this.est.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("est.ImageOptions.LargeImageIndex")));
-            this.est.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("est.ImageOptions.SvgImage")));
-            this.est.Name = "est";
+            resources.ApplyResources(this.barButtonItemTest, "barButtonItemTest");
+            this.barButtonItemTest.Id = 2;
+            this.barButtonItemTest.ImageOptions.ImageIndex = ((int)(resources.GetObject("barButtonItemTest.ImageOptions.ImageIndex")));
+            this.barButtonItemTest.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("barButtonItemTest.ImageOptions.LargeImageIndex")));
+            this.barButtonItemTest.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemTest.ImageOptions.SvgImage")));
+            this.barButtonItemTest.Name = "barButtonItemTest";
             // 
             // barButtonItem5
             // 
@@ -575,7 +575,7 @@ namespace PullPlanner.View
             // ribbonPageGroup6
             // 
             this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItemCreateINI);
-            this.ribbonPageGroup6.ItemLinks.Add(this.est);
+            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItemTest);
             this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem5);
             this.ribbonPageGroup6.Name = "ribbonPageGroup6";
             resources.ApplyResources(this.ribbonPageGroup6, "ribbonPageGroup6");
@@ -781,7 +781,7 @@ namespace PullPlanner.View
         private DevExpress.XtraBars.BarButtonItem barButtonItemDirectories;
         private DevExpress.XtraBars.BarButtonItem barButtonItemConvertCableDB;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupCableDB;
-        private DevExpress.XtraBars.BarButtonItem est;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemTest;
         private DevExpress.XtraBars.BarButtonItem barButtonItem5;
         private DevExpress.XtraBars.BarButtonItem barButtonAppClose;
         private DevExpress.XtraBars.BarButtonItem barButtonItem6;
