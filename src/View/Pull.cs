@@ -69,7 +69,7 @@ namespace PullPlanner.View
             var rec = AppInfo.RecentFiles.ToList();
             Util.AddRecentFile(ref rec, recendFile);
             AppInfo.RecentFiles = new BindingList<RecentFile>(rec);
-            AppInfo.Version = Application.ProductVersion.ToString( );
+            AppInfo.Version = Application.ProductVersion;
             // The ini is written before ConnectionToInternet and ReStart are set, so this write
             // does not store those two values.
             repository.CreatePPIni(_pullPlannerIniFile, AppInfo);
@@ -90,7 +90,7 @@ namespace PullPlanner.View
             var rec =AppInfo.RecentFiles.ToList();
             Util.AddRecentFile(ref rec, recendFile);
             AppInfo.RecentFiles = new BindingList<RecentFile>(rec);
-            AppInfo.Version = Application.ProductVersion.ToString();
+            AppInfo.Version = Application.ProductVersion;
             repository.CreatePPIni(_pullPlannerIniFile, AppInfo);
             LoadBackstageRecentFiles(AppInfo.RecentFiles);
             // The flag is set just before the ViewPull is created and checked after it, so
@@ -210,7 +210,7 @@ namespace PullPlanner.View
         private void SetupForm()
         {    
             SetupLanguageDropdown();
-            var version =  Application.ProductVersion.ToString();
+            var version =  Application.ProductVersion;
             this.Text = PPName + " Version " + version;
          
            memoEdit1.Text = PullPlanner.Properties.Resources.About1 + @":  " + version + Environment.NewLine + Environment.NewLine + PullPlanner.Properties.Resources.About2+Environment.NewLine+Environment.NewLine+Properties.Resources.About5;
@@ -434,7 +434,7 @@ namespace PullPlanner.View
                 Util.AddRecentFile(ref rec, recendFile);
                 AppInfo.RecentFiles = new BindingList<RecentFile>(rec);
                 
-            AppInfo.Version = Application.ProductVersion.ToString();
+            AppInfo.Version = Application.ProductVersion;
               repository.CreatePPIni(_pullPlannerIniFile, AppInfo);
                 LoadBackstageRecentFiles(AppInfo.RecentFiles);
                 fn = openPullFile.FileName;
