@@ -542,7 +542,6 @@ namespace PullPlanner.View
 
         private void barButtonItemCreateINI_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var ini = new PullIni { FirstTime = true };
             barButtonItemCreateINI.Caption = Util.GetCulture();
         }
 
