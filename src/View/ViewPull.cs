@@ -59,7 +59,7 @@ namespace PullPlanner.View
             // Saving goes back to the file that was opened, wherever it has been moved to.
             FilePd.FileName = fileName;
             SetUpUnitLabel(FilePd.Metoreng);
-            var fields = new (Control, string, string)[]
+            var fields = new (Control Control, string Property, string DataMember)[]
             {
                 (textJobName, "Text", "Jobname"), (textConduitId, "Text", "ConduitInnerDiameter"), (textIncoming, "Text", "Inconten"),
                 (textCof, "Text", "COF"), (textMaxTension, "Text", "MaxTension"), (textMaxSwp, "Text", "MaxSWPressure"),
@@ -67,9 +67,9 @@ namespace PullPlanner.View
                 (checkTriplex, "Checked", "CableTriplex"), (checkPoor, "Checked", "ConduitPoor")
             };
             foreach (var field in fields)
-                field.Item1.DataBindings.Add(field.Item2, FilePd, field.Item3, true,
-                    field.Item1 is CheckBox ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.OnValidation);
-            _bound = fields.Select(f => f.Item1).ToArray();
+                field.Control.DataBindings.Add(field.Property, FilePd, field.DataMember, true,
+                    field.Control is CheckBox ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.OnValidation);
+            _bound = fields.Select(f => f.Control).ToArray();
             _cof = FilePd.COF;
             // With a handler attached, PullData marks its own changes (IsChanged, IsLubChanged).
             FilePd.PropertyChanged += FilePd_PropertyChanged;
