@@ -122,7 +122,7 @@ namespace PullPlanner.View
             {
                 DataGridViewColumn column = c.Property.EndsWith("UpDown")
                     ? new DataGridViewComboBoxColumn { DataSource = UpDownChoices, ValueMember = "Key", DisplayMember = "Value", FlatStyle = FlatStyle.Flat }
-                    : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    : new DataGridViewTextBoxColumn();
                 column.DataPropertyName = c.Property;
                 column.HeaderText = c.Header;
                 if (grid.ReadOnly) column.DefaultCellStyle.Format = "0.##";
