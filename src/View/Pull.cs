@@ -670,8 +670,7 @@ namespace PullPlanner.View
         {
             recentStackPanel3.Items.Clear();
 
-            var rfileList = recfil.ToList();
-            rfileList.ForEach(delegate(RecentFile x)
+            recfil.ToList().ForEach(delegate(RecentFile x)
             {
                 var pi = new RecentPinItem
                 {
