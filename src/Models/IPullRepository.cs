@@ -1,7 +1,7 @@
 namespace PullPlanner.Models
 {
     /// <summary>
-    /// Generic type parameter named like the repository interface; the sender is typed by it.
+    /// The sender is typed by TSender.
     /// </summary>
-    public delegate void ModelHandler<IDBCablesRepository>(IDBCablesRepository sender, ModelEventArgs e);
+    public delegate void ModelHandler<TSender>(TSender sender, ModelEventArgs e);
 }
