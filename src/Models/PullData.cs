@@ -563,11 +563,10 @@ namespace PullPlanner.Models
         /// </summary>
         public bool CheckToCalcCab()
         {
-            PullData PD = this;
-            int lastputin = PD.Cables.Count - 1;
+            int lastputin = Cables.Count - 1;
             // A positive ManualWCF returns false even when cables exist. Zero or a negative value
             // falls through to the cable count.
-            if (PD.ManualWCF > 0) return false;
+            if (ManualWCF > 0) return false;
             // No cables means nothing to calculate.
             if (lastputin == -1)
             {
@@ -581,10 +580,9 @@ namespace PullPlanner.Models
         /// </summary>
         public bool CheckforPPD()
         {
-            PullData PD = this;
             bool PPDFlag = false;
             // Scans every segment with no early exit. ToList iterates a snapshot of the list.
-            PD.Segments.ToList().ForEach(x => { if (x.bendType == "PPD") PPDFlag = true; });
+            Segments.ToList().ForEach(x => { if (x.bendType == "PPD") PPDFlag = true; });
             return PPDFlag;
         }
         /// <summary>
@@ -593,17 +591,15 @@ namespace PullPlanner.Models
         public void ReorderCables()
         {
             int Count = 0;
-            PullData PD = this;
-            PD.Cables.ToList().ForEach(item => { item.CableId = ++Count; });
+            Cables.ToList().ForEach(item => { item.CableId = ++Count; });
         }
         /// <summary>
         /// True when any segment has bendType "R", matched exactly. An empty route gives false.
         /// </summary>
         public bool CheckforRoller()
         {
-            PullData PD = this;
             bool RollerFlag = false;
-            PD.Segments.ToList().ForEach(x => { if (x.bendType == "R") RollerFlag = true; });
+            Segments.ToList().ForEach(x => { if (x.bendType == "R") RollerFlag = true; });
             return RollerFlag;
         }
         /// <summary>
@@ -611,8 +607,7 @@ namespace PullPlanner.Models
         /// </summary>
         public bool CheckToCalcSeg()
         {
-            PullData PD = this;
-            int lastputin = PD.Segments.Count - 1;
+            int lastputin = Segments.Count - 1;
             // An empty route cannot be calculated.
             if (lastputin == -1)
             {
@@ -620,7 +615,7 @@ namespace PullPlanner.Models
             }
             // Only the first segment is checked. A null bendType there blocks calculation, but an
             // empty string passes.
-            if (PD.Segments[0].bendType == null) return false;
+            if (Segments[0].bendType == null) return false;
             return true;
         }
     }
