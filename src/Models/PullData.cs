@@ -547,16 +547,14 @@ namespace PullPlanner.Models
         {
             // The id is the count plus one, 1-based. After a removal this can repeat an id. Remove
             // the second of ids 1,2,3 and the next add also gets 3, until ReorderCables runs.
-            CableCon tempcable = new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NumCables, CableOuterDiameter = dbc.OD, CableWeight = dbc.WT };
-            PD.Cables.Add(tempcable);
+            PD.Cables.Add(new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NumCables, CableOuterDiameter = dbc.OD, CableWeight = dbc.WT });
         }
         /// <summary>
         /// Same as DbConvert, but takes the diameter, weight and cable count directly.
         /// </summary>
         public void AddFromDB(PullData PD, double COD, double WT, int NOC)
         {
-            CableCon tempcable = new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NOC, CableOuterDiameter = COD, CableWeight = WT };
-            PD.Cables.Add(tempcable);
+            PD.Cables.Add(new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NOC, CableOuterDiameter = COD, CableWeight = WT });
         }
         /// <summary>
         /// Reports whether cable-derived figures should be calculated.
