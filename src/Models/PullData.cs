@@ -561,12 +561,12 @@ namespace PullPlanner.Models
         /// </summary>
         public bool CheckToCalcCab()
         {
-            int lastputin = Cables.Count - 1;
+            int lastIndex = Cables.Count - 1;
             // A positive ManualWCF returns false even when cables exist. Zero or a negative value
             // falls through to the cable count.
             if (ManualWCF > 0) return false;
             // No cables means nothing to calculate.
-            if (lastputin == -1)
+            if (lastIndex == -1)
             {
                 return false;
             }
@@ -605,9 +605,9 @@ namespace PullPlanner.Models
         /// </summary>
         public bool CheckToCalcSeg()
         {
-            int lastputin = Segments.Count - 1;
+            int lastIndex = Segments.Count - 1;
             // An empty route cannot be calculated.
-            if (lastputin == -1)
+            if (lastIndex == -1)
             {
                 return false;
             }
