@@ -552,9 +552,9 @@ namespace PullPlanner.Models
         /// <summary>
         /// Same as DbConvert, but takes the diameter, weight and cable count directly.
         /// </summary>
-        public void AddFromDB(PullData PD, double COD, double WT, int NOC)
+        public void AddFromDB(PullData PD, double COD, double WT, int NumCables)
         {
-            PD.Cables.Add(new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NOC, CableOuterDiameter = COD, CableWeight = WT });
+            PD.Cables.Add(new CableCon() { CableId = PD.Cables.Count + 1, NumberOfCables = NumCables, CableOuterDiameter = COD, CableWeight = WT });
         }
         /// <summary>
         /// Reports whether cable-derived figures should be calculated.
