@@ -167,20 +167,20 @@ namespace PullPlanner.View
 
         private void simpleButtonOk_Click(object sender, EventArgs e)
         {
-            string Str1 = string.Empty;
+            string cofText = string.Empty;
             double Str2 = 0; 
             DecimalComma = false;
             try
             {
-                Str1 = textEditCOF.Text;
+                cofText = textEditCOF.Text;
                 // The user is prompted again until the text parses or they cancel. Cancelling
                 // returns a COF of 0.
-                bool val = decimal.TryParse(Str1, out decimal output);
-                if (!val)
+                bool parsed = decimal.TryParse(cofText, out decimal output);
+                if (!parsed)
                 {
-                    while (!val)
+                    while (!parsed)
                     {
-                        if (Util.InputBox(Resources.Error, 5, Resources.Value_has_to_Numeric, 1, ref Str1, DecimalComma, metoreng) == DialogResult.Cancel)
+                        if (Util.InputBox(Resources.Error, 5, Resources.Value_has_to_Numeric, 1, ref cofText, DecimalComma, metoreng) == DialogResult.Cancel)
                         {
                             thisCOF = 0;
                             Lub1 = listBoxLub.SelectedItem.ToString();
@@ -189,11 +189,11 @@ namespace PullPlanner.View
                         }
                         else
                         {
-                            val = decimal.TryParse(Str1, out output);
+                            parsed = decimal.TryParse(cofText, out output);
                         }
                     }
 
-                    textEditCOF.Text = Str1;
+                    textEditCOF.Text = cofText;
                 }
 
                 // The value is rounded to two places, e.g. 0.347 becomes 0.35.
