@@ -168,7 +168,6 @@ namespace PullPlanner.View
         private void simpleButtonOk_Click(object sender, EventArgs e)
         {
             string cofText = string.Empty;
-            double Str2 = 0; 
             DecimalComma = false;
             try
             {
@@ -283,7 +282,6 @@ namespace PullPlanner.View
             {
                 if (textEditCOF.EditValue != null && textEditCOF.EditValue.ToString() != string.Empty)
                 {
-                    var args = new EventArgs();
                     simpleButtonOk.Focus();
                 }
                 // Return and Tab are swallowed, so Tab does not move focus by itself.
