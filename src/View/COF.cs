@@ -209,7 +209,7 @@ namespace PullPlanner.View
                     else
                     {
                         Lub1 = listBoxLub.SelectedItem.ToString();
-                        thisCOF = Math.Round(Convert.ToDouble(0f), 2);
+                        thisCOF = 0;
                     }
                 }
                 else
