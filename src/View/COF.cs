@@ -18,9 +18,9 @@ namespace PullPlanner.View
             InitializeComponent();
         }
 
-        public COF(Lubricant inlub, double inCOF, int ininum, string units)
+        public COF(Lubricant inlub, double inCOF, int lubnum, string units)
         {
-            shownlubnimber = ininum;
+            shownlubnimber = lubnum;
             ChosenLub = inlub;
             thisCOF = inCOF;
             metoreng = units;
