@@ -46,7 +46,6 @@ namespace PullPlanner.View {
             bool maxTen = false;
             bool Rollers = false;
             bool PPDs = false;
-            string DateToday = DateTime.Now.ToShortDateString();
 
             if (reverse) {
                 Segments = run.RevSegments.ToList();
