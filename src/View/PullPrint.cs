@@ -39,8 +39,8 @@ namespace PullPlanner.View {
             // The base table has 14 columns: segment id, slope, slope direction, length, segment
             // COF, segment tension, bend type, bend direction, bend radius, bend angle, bend
             // length, bend COF, tension and sidewall pressure. Each optional device column adds
-            // one, so r ranges from 14 to 16.
-            int r = 14;
+            // one, so columnCount ranges from 14 to 16.
+            int columnCount = 14;
             int cCol = 0;
             bool maxSWP = false;
             bool maxTen = false;
@@ -81,10 +81,10 @@ namespace PullPlanner.View {
             // that bend type. The header loop and the row loop test the same flags, so the column
             // indexes stay aligned.
             if(Rollers) {
-                r = r + 1;
+                columnCount = columnCount + 1;
             }
             if(PPDs) {
-                r = r + 1;
+                columnCount = columnCount + 1;
             }
             var doc = richEditControlPull.Document;
 
@@ -166,10 +166,10 @@ namespace PullPlanner.View {
                 doc.AppendText($"{"              X - " + Resources.DenotesTensionOrSidewallPressureExceeded}");
             doc.AppendText($"{System.Environment.NewLine}");
             doc.AppendText($"{System.Environment.NewLine}");
-            // The segment table uses the iRows and r values computed above. Any column added to
-            // the header or data loops must also be counted in r, or the table[...] indexing runs
-            // past the last column.
-            table = doc.Tables.Create(doc.Range.End, iRows, r,  DevExpress.XtraRichEdit.API.Native.AutoFitBehaviorType.FixedColumnWidth);
+            // The segment table uses the iRows and columnCount values computed above. Any column
+            // added to the header or data loops must also be counted in columnCount, or the
+            // table[...] indexing runs past the last column.
+            table = doc.Tables.Create(doc.Range.End, iRows, columnCount,  DevExpress.XtraRichEdit.API.Native.AutoFitBehaviorType.FixedColumnWidth);
             table.TableLayout = DevExpress.XtraRichEdit.API.Native.TableLayoutType.Autofit;
             var properties2 = doc.BeginUpdateCharacters(table.Range);
             properties2.FontSize = 7;
