@@ -149,18 +149,18 @@ namespace PullPlanner.View {
             doc.AppendText($"{System.Environment.NewLine}");
 
             // The unit suffix is set only for "English", "Kilograms" and "KiloNewtons". Any other
-            // Metoreng value leaves cc empty, and the tension prints with no unit.
-            string cc = String.Empty;
+            // Metoreng value leaves tensionUnit empty, and the tension prints with no unit.
+            string tensionUnit = String.Empty;
             if (run.Metoreng == "English") {
-                 cc =  Resources.TextCap180D2;
+                 tensionUnit =  Resources.TextCap180D2;
             }
             if (run.Metoreng == "Kilograms") {
-                 cc =  Resources.InptCap20;
+                 tensionUnit =  Resources.InptCap20;
             }
             if (run.Metoreng == "KiloNewtons") {
-                 cc =  Resources.TextCap180E2;
+                 tensionUnit =  Resources.TextCap180E2;
             }
-            doc.AppendText($"{Resources.IncomingTension1}{run.Inconten} {cc}");
+            doc.AppendText($"{Resources.IncomingTension1}{run.Inconten} {tensionUnit}");
             doc.AppendText($"{Resources.PullCOF}{run.COF}");
             if (maxTen || maxSWP)
                 doc.AppendText($"{"              X - " + Resources.DenotesTensionOrSidewallPressureExceeded}");
