@@ -21,7 +21,7 @@ namespace PullPlanner.Tests
             return f;
         }
 
-        private static void Done(WideAngleCalc f) { f.exform = true; f.Dispose(); }
+        private static void Done(WideAngleCalc f) { f.Cancelled = true; f.Dispose(); }
 
         private static T Get<T>(WideAngleCalc f, string name) => (T)typeof(WideAngleCalc).GetField(name, Any).GetValue(f);
         private static void Call(WideAngleCalc f, string handler, object e) => typeof(WideAngleCalc).GetMethod(handler, Any).Invoke(f, new[] { null, e });

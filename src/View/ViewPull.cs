@@ -442,7 +442,7 @@ namespace PullPlanner.View
         {
             using (var calc = new WideAngleCalc(FilePd.Metoreng))
             {
-                if (calc.ShowDialog() != DialogResult.OK || calc.exform) return;
+                if (calc.ShowDialog() != DialogResult.OK || calc.Cancelled) return;
                 // BendA1 is the first part as the dialog's closing left it; BendA can be worked
                 // out again from the angle field as the dialog's fields lose focus.
                 AddBend(calc.BendType1, calc.BendDirection1, calc.BendR, calc.BendA1);

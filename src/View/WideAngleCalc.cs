@@ -53,7 +53,7 @@ namespace PullPlanner.View
         /// Set true only by the Cancel button. It makes FormClosing skip its checks and the split
         /// calculation.
         /// </summary>
-        public bool exform;
+        public bool Cancelled;
 
         private DevExpress.XtraEditors.TextEdit textEditL;
         private DevExpress.XtraEditors.TextEdit textEditR;
@@ -105,7 +105,7 @@ namespace PullPlanner.View
             double enteredValue;
 
             // Only this field reacts to Escape here. It closes with ReturnValue set to Cancel and
-            // without setting exform.
+            // without setting Cancelled.
             if (e.KeyChar == (char)Keys.Escape) //make escape do the same as a cancel button.
             {
                 ReturnValue = DialogResult.Cancel;
@@ -1399,7 +1399,7 @@ namespace PullPlanner.View
         {
             // Unit captions are appended to the designer label text, so Load must run only once
             // per form instance.
-            exform = false;
+            Cancelled = false;
             CmdCalculate_Click(sender, e);
             Label41.Text = Resources.MenuCap94;
             Label40.Text = Resources.LblCap81F;
@@ -1533,7 +1533,7 @@ namespace PullPlanner.View
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            exform = true;
+            Cancelled = true;
             Close();
         }
 
@@ -1587,7 +1587,7 @@ namespace PullPlanner.View
         /// </summary>
         private void WideAngleCalc_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!exform)
+            if (!Cancelled)
             {
                 // "--" marks "no direction". It is also the value the split gives to the
                 // horizontal part.
