@@ -66,16 +66,14 @@ namespace PullPlanner.Controllers {
 		///     //Get/Set functions for Culture
 		/// </summary>
 		public static string GetCulture() {
-			var xdoc = new XDocument();
 			// Every getter reloads the whole file from disk, so it sees changes written by the
 			// setters without any caching. A missing PPIni element or child element throws
 			// NullReferenceException.
-			xdoc    = XDocument.Load(PullPlannerIniFile);
+			var xdoc = XDocument.Load(PullPlannerIniFile);
 			return xdoc.Root.Element("PPIni").Element("Culture").Value;
 		}
 		public static void GetSetCulture() {
-			var xdoc  = new XDocument();
-			xdoc      = XDocument.Load(PullPlannerIniFile);
+			var xdoc  = XDocument.Load(PullPlannerIniFile);
 			var value = xdoc.Root.Element("PPIni").Element("Culture").Value;
 			// An unknown culture name in the file throws CultureNotFoundException. Only the UI
 			// culture changes, so number parsing still follows the thread's CurrentCulture.
@@ -87,34 +85,27 @@ namespace PullPlanner.Controllers {
 		///     //Get/Set functions for Units
 		/// </summary>
 		public static void GetSetUnits() {
-			var xdoc  = new XDocument();
-			xdoc      = XDocument.Load(PullPlannerIniFile);
+			var xdoc  = XDocument.Load(PullPlannerIniFile);
 			var value = xdoc.Root.Element("PPIni").Element("Units").Value;
 			var ci    = new CultureInfo(value);
 			Thread.CurrentThread.CurrentUICulture = ci;
 		}
 		public static void SaveUnits(string strUnits) {
-			string xmlPath = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
 			// Each setter loads, changes one element and saves the whole document. The element
 			// must already exist, because nothing here creates it.
-			myXmlDoc                                           = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 			myXmlDoc.Root.Element("PPIni").Element("Units").Value = strUnits;
 			myXmlDoc.Save(PullPlannerIniFile);
 		}
 		public static void SaveCulture(string strCulture) {
-			string xmlPath = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
-			myXmlDoc                                              = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 			myXmlDoc.Root.Element("PPIni").Element("Culture").Value = strCulture;
 			myXmlDoc.Save(PullPlannerIniFile);
 		}
 
 		public static int GetLubNumber() {
 			try {
-                string xmlPath = PullPlannerIniFile;
-				var    myXmlDoc = new XDocument();
-				myXmlDoc                  = XDocument.Load(xmlPath.ToString());
+				var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 				// A missing PPIni or LubNumber element raises NullReferenceException, and text
 				// that is not an integer raises FormatException. The message is shown and the
 				// exception is rethrown, so the caller still sees the failure.
@@ -127,16 +118,13 @@ namespace PullPlanner.Controllers {
 
 		}
 		public static void SaveLubNumber(int LubNumber) {
-			string xmlPath = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
-			myXmlDoc                                                 = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 			myXmlDoc.Root.Element("PPIni").Element("LubNumber").Value = LubNumber.ToString();
 			myXmlDoc.Save(PullPlannerIniFile);
 		}
 
 		public static string GetCurrentFile() {
-            var xdoc = new XDocument();
-            xdoc = XDocument.Load(PullPlannerIniFile);
+            var xdoc = XDocument.Load(PullPlannerIniFile);
             return xdoc.Root.Element("PPIni").Element("CurrentFile").Value;
         }
 
@@ -153,18 +141,14 @@ namespace PullPlanner.Controllers {
 		}
 		
 		public static void SaveCurrentFile(string strFile) {
-			string xmlPath = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
-			myXmlDoc                                                 = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 			myXmlDoc.Root.Element("PPIni").Element("CurrentFile").Value = strFile;
 			myXmlDoc.Save(PullPlannerIniFile);
 		}
 
         public static void SaveRecentFiles(List<RecentFile> RecFiles) {
             // last file and path
-            var i = PullPlannerIniFile;
-            var xdoc = new XDocument();
-            xdoc = XDocument.Load(i.ToString());
+            var xdoc = XDocument.Load(PullPlannerIniFile);
 
             // One FLDateTime, LastFile pair is written per entry, in list order.
             xdoc.Root.Element("LastFiles").RemoveAll();
@@ -205,8 +189,7 @@ namespace PullPlanner.Controllers {
 		}
 
 		public static string GetCableFile() {
-			var xdoc = new XDocument();
-			xdoc      = XDocument.Load(PullPlannerIniFile);
+			var xdoc = XDocument.Load(PullPlannerIniFile);
 			var strTemp   = xdoc.Root.Element("PPIni").Element("CableFile").Value;
 			if(String.IsNullOrEmpty(strTemp)) {
 				// An empty or missing-value CableFile setting falls back to the default data file
@@ -218,35 +201,28 @@ namespace PullPlanner.Controllers {
 		}
 
 		public static string GetDefaultPath() {
-			var xdoc = new XDocument();
-			xdoc      = XDocument.Load(PullPlannerIniFile);
+			var xdoc = XDocument.Load(PullPlannerIniFile);
 			var strTemp   = xdoc.Root.Element("PPIni").Element("DefaultPath").Value;
 			// An empty setting returns "", never null. A missing element still throws.
 			if(String.IsNullOrEmpty(strTemp))
 				return "";
-			return strTemp.ToString();
+			return strTemp;
 
 		}
 
 		public static void SaveCableFile(string strFile) {
-			string xmlPath  = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
-			myXmlDoc = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 			myXmlDoc.Root.Element("PPIni").Element("CableFile").Value = strFile.ToString();
 			   myXmlDoc.Save(PullPlannerIniFile);
 		}
 		
 		public static void SaveDefaultPath(string strFile) {
 			try {
-				string xmlPath = PullPlannerIniFile;
-				var    myXmlDoc = new XDocument();
-                myXmlDoc                                              = XDocument.Load(xmlPath.ToString());
+				var myXmlDoc = XDocument.Load(PullPlannerIniFile);
                 myXmlDoc.Root.Element("PPIni").Element("DefaultPath").Value = strFile.ToString();
                 myXmlDoc.Save(PullPlannerIniFile);
             } catch {
-				string xmlPath = PullPlannerIniFile;
-				var    myXmlDoc = new XDocument();
-				myXmlDoc = XDocument.Load(xmlPath.ToString());
+				var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 				// A missing DefaultPath is added to the settings element the getters read.
 				var newElements = myXmlDoc.Root.Element("PPIni");
 				newElements.Add(new XElement("DefaultPath", strFile.ToString()));
@@ -256,9 +232,7 @@ namespace PullPlanner.Controllers {
 		}
 
 		public static void SaveReStart(bool flag) {
-			string xmlPath = PullPlannerIniFile;
-			var    myXmlDoc = new XDocument();
-			myXmlDoc = XDocument.Load(xmlPath.ToString());
+			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 
             // bool.ToString writes "True" or "False".
             myXmlDoc.Root.Element("PPIni").Element("ReStart").Value = flag.ToString();
@@ -266,8 +240,7 @@ namespace PullPlanner.Controllers {
 		}
 
 		public static void SetCulture(string Culture) {
-			var xdoc = new XDocument();
-			xdoc                                                      = XDocument.Load(PullPlannerIniFile);
+			var xdoc = XDocument.Load(PullPlannerIniFile);
 			xdoc.Root.Element("PPIni").Element("Culture").Value        = Culture;
 			xdoc.Save(PullPlannerIniFile);
 		}
