@@ -109,8 +109,7 @@ namespace PullPlanner.Controllers {
 				// A missing PPIni or LubNumber element raises NullReferenceException, and text
 				// that is not an integer raises FormatException. The message is shown and the
 				// exception is rethrown, so the caller still sees the failure.
-				int intLubNumber = Convert.ToInt32(myXmlDoc.Root.Element("PPIni").Element("LubNumber").Value);
-				return intLubNumber;
+				return Convert.ToInt32(myXmlDoc.Root.Element("PPIni").Element("LubNumber").Value);
 			} catch(Exception ex) {
 				MessageBox.Show(ex.Message); 
 				throw;
@@ -224,8 +223,7 @@ namespace PullPlanner.Controllers {
             } catch {
 				var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 				// A missing DefaultPath is added to the settings element the getters read.
-				var newElements = myXmlDoc.Root.Element("PPIni");
-				newElements.Add(new XElement("DefaultPath", strFile.ToString()));
+				myXmlDoc.Root.Element("PPIni").Add(new XElement("DefaultPath", strFile.ToString()));
 				   myXmlDoc.Save(PullPlannerIniFile);
 			}
 			
