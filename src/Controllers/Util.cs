@@ -189,23 +189,23 @@ namespace PullPlanner.Controllers {
 
 		public static string GetCableFile() {
 			var xdoc = XDocument.Load(PullPlannerIniFile);
-			var strTemp   = xdoc.Root.Element("PPIni").Element("CableFile").Value;
-			if(String.IsNullOrEmpty(strTemp)) {
+			var cableFile = xdoc.Root.Element("PPIni").Element("CableFile").Value;
+			if(String.IsNullOrEmpty(cableFile)) {
 				// An empty or missing-value CableFile setting falls back to the default data file
 				// under the user's roaming AppData folder.
 				return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Polywater\Data\Cable.xdat";
 			} else {
-				return strTemp;
+				return cableFile;
 			}
 		}
 
 		public static string GetDefaultPath() {
 			var xdoc = XDocument.Load(PullPlannerIniFile);
-			var strTemp   = xdoc.Root.Element("PPIni").Element("DefaultPath").Value;
+			var defaultPath = xdoc.Root.Element("PPIni").Element("DefaultPath").Value;
 			// An empty setting returns "", never null. A missing element still throws.
-			if(String.IsNullOrEmpty(strTemp))
+			if(String.IsNullOrEmpty(defaultPath))
 				return "";
-			return strTemp;
+			return defaultPath;
 
 		}
 
