@@ -229,11 +229,11 @@ namespace PullPlanner.Controllers {
 			
 		}
 
-		public static void SaveReStart(bool flag) {
+		public static void SaveReStart(bool reStart) {
 			var myXmlDoc = XDocument.Load(PullPlannerIniFile);
 
             // bool.ToString writes "True" or "False".
-            myXmlDoc.Root.Element("PPIni").Element("ReStart").Value = flag.ToString();
+            myXmlDoc.Root.Element("PPIni").Element("ReStart").Value = reStart.ToString();
             myXmlDoc.Save(PullPlannerIniFile);
 		}
 
