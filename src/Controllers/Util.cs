@@ -773,17 +773,17 @@ namespace PullPlanner.Controllers {
 		public static void showBalloon(string title, string body) {
 			// Each call creates a new tray icon, shows the balloon and disposes the icon when the
 			// balloon closes or is clicked. Title and body are changed only when they are not null.
-			var form = new NotifyIcon();
-			form.Visible=true; // make visible in system tray
+			var notifyIcon = new NotifyIcon();
+			notifyIcon.Visible=true; // make visible in system tray
 			if(title!=null)
-				form.BalloonTipTitle=title;
+				notifyIcon.BalloonTipTitle=title;
 			if(body!=null)
-				form.BalloonTipText=body;
-			form.Icon=SystemIcons.Application;
-			EventHandler done = (s, e) => form.Dispose();
-			form.BalloonTipClosed += done;
-			form.BalloonTipClicked += done;
-			form.ShowBalloonTip(5000);
+				notifyIcon.BalloonTipText=body;
+			notifyIcon.Icon=SystemIcons.Application;
+			EventHandler done = (s, e) => notifyIcon.Dispose();
+			notifyIcon.BalloonTipClosed += done;
+			notifyIcon.BalloonTipClicked += done;
+			notifyIcon.ShowBalloonTip(5000);
 		}
 
 		#endregion NotifyIcon functions
