@@ -14,10 +14,10 @@ namespace PullPlanner.Controllers
     //Data for the document generated here is held in the PullData object (model class).
     internal static class ExportData
     {
-        public static void CreatePullDataXLSX(string FN, PullData run)
+        public static void CreatePullDataXLSX(string fileName, PullData run)
         {
-            //FN is FileName and includes the path
-            FileInfo fileSaveAs = new FileInfo(FN);
+            //fileName includes the path
+            FileInfo fileSaveAs = new FileInfo(fileName);
 
             // An existing file is deleted first so the package builds a new workbook instead of
             // opening the old one and adding a duplicate sheet.
@@ -28,7 +28,7 @@ namespace PullPlanner.Controllers
                     fileSaveAs.Delete();
                     // A fresh FileInfo is created so the package does not see the cached Exists
                     // state of the deleted file.
-                    fileSaveAs = new FileInfo(FN);
+                    fileSaveAs = new FileInfo(fileName);
                 }
                 catch (Exception ex)
                 {
@@ -418,7 +418,7 @@ namespace PullPlanner.Controllers
                 // The author is the Windows user running the export.
                 pck.Workbook.Properties.Author = Environment.UserName;
                 pck.Workbook.Properties.Comments = Properties.Resources.ThisSheetWasGeneratedFromThePullPlannerPro;
-                // Writes to the file path given in FN. If the workbook cannot be saved, the
+                // Writes to the file path given in fileName. If the workbook cannot be saved, the
                 // package's exception propagates to the caller.
                 pck.Save();
             }
