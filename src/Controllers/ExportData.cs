@@ -99,24 +99,24 @@ namespace PullPlanner.Controllers
                         Cable_Length_Desc = Properties.Resources.ResLabelssLengthm;
                         break;
                 }
-                string TextCap39 = Properties.Resources.Cable_Type,
-                    LblCap39A = Properties.Resources.Cable_Outer_Diameter + nl + Size_Desc,
-                    LblCap39B = Properties.Resources.Number_of_Cables,
-                    LblCap39C = Properties.Resources.Cable_Weight + nl + Cable_Weight_Desc;
-                string LblCap100 = Properties.Resources.LblCap73 + nl + "#";
+                string Cable_Type_Header = Properties.Resources.Cable_Type,
+                    Cable_OD_Header = Properties.Resources.Cable_Outer_Diameter + nl + Size_Desc,
+                    Cable_Count_Header = Properties.Resources.Number_of_Cables,
+                    Cable_Weight_Header = Properties.Resources.Cable_Weight + nl + Cable_Weight_Desc;
+                string Seg_Number_Header = Properties.Resources.LblCap73 + nl + "#";
                 string ResssSlope = Properties.Resources.ResssSlope;
                 string ResssSlopeDir = Properties.Resources.ResssSlopeDir;
                 string ResssCOF = Properties.Resources.ResssCOF;
                 string Dim_Tension_Desc = nl + Properties.Resources.TextCap180C + nl + Tens_Unit;
-                string Dim_COF_Desc = Properties.Resources.TextCap172 + nl + Properties.Resources.TextCap173;
+                string Bend_Type_Desc = Properties.Resources.TextCap172 + nl + Properties.Resources.TextCap173;
                 string Roller1 = Properties.Resources.Roller1 + nl + Tens_Unit;
                 string PPD = "PPD" + nl + Tens_Unit;
                 string ResbendDirection = Properties.Resources.ResbendDirection;
                 string ResLabelBendRads = Properties.Resources.ResLabelBendRads + Dim_Range_Desc;
                 string Bend_Angle_Desc = Properties.Resources.TextCap172 + nl + Properties.Resources.LblCap64C + nl + Degs;
                 string Bend_Length_Desc = Properties.Resources.BendLength + nl + Bend_Length_Unit;
-                string Dim_Cof_Desc = nl + Properties.Resources.TextCap172 + nl + Properties.Resources.COF;
-                string Dim_Unit_Desc = nl + Properties.Resources.TextCap180C + nl + Tens_Unit;
+                string Bend_COF_Desc = nl + Properties.Resources.TextCap172 + nl + Properties.Resources.COF;
+                string Bend_Tension_Desc = nl + Properties.Resources.TextCap180C + nl + Tens_Unit;
                 string Line_Tens_Desc = Properties.Resources.TextCap181 + nl + Properties.Resources.TextCap181D + nl + Line_Tens_Unit;
                 string LubeType = string.Empty;
                 //Default is only relevant to the Quantity Calculator and indicates no lubricant was chosen.
@@ -232,10 +232,10 @@ namespace PullPlanner.Controllers
                 #endregion
 
                 #region Cables
-                WS1.Cells[RowCount, 5].Value = TextCap39;
-                WS1.Cells[RowCount, 6].Value = LblCap39A;
-                WS1.Cells[RowCount, 7].Value = LblCap39B;
-                WS1.Cells[RowCount, 8].Value = LblCap39C;
+                WS1.Cells[RowCount, 5].Value = Cable_Type_Header;
+                WS1.Cells[RowCount, 6].Value = Cable_OD_Header;
+                WS1.Cells[RowCount, 7].Value = Cable_Count_Header;
+                WS1.Cells[RowCount, 8].Value = Cable_Weight_Header;
 
                 WS1.Cells[RowCount, 5, RowCount, 8].Style.WrapText = true;
                 WS1.Cells[RowCount, 5, RowCount, 8].Style.Border.BorderAround(ExcelBorderStyle.Thick);
@@ -293,13 +293,13 @@ namespace PullPlanner.Controllers
                         PPDs = true;
                     }
                 });
-                WS1.Cells[RowCount, 5].Value = LblCap100;
+                WS1.Cells[RowCount, 5].Value = Seg_Number_Header;
                 WS1.Cells[RowCount, 6].Value = ResssSlope;
                 WS1.Cells[RowCount, 7].Value = ResssSlopeDir;
                 WS1.Cells[RowCount, 8].Value = Cable_Length_Desc;
                 WS1.Cells[RowCount, 9].Value = ResssCOF;
                 WS1.Cells[RowCount, 10].Value = Dim_Tension_Desc;
-                WS1.Cells[RowCount, 12].Value = Dim_COF_Desc;
+                WS1.Cells[RowCount, 12].Value = Bend_Type_Desc;
                 // ExtraColValue counts the optional columns inserted after the bend type in column
                 // 12. The roller column is always 13. PPD goes to 13 when there are no rollers and
                 // to 14 when there are. Every later column shifts by the same amount, so the
@@ -318,8 +318,8 @@ namespace PullPlanner.Controllers
                 WS1.Cells[RowCount, 14 + ExtraColValue].Value = ResLabelBendRads;
                 WS1.Cells[RowCount, 15 + ExtraColValue].Value = Bend_Angle_Desc;
                 WS1.Cells[RowCount, 16 + ExtraColValue].Value = Bend_Length_Desc;
-                WS1.Cells[RowCount, 17 + ExtraColValue].Value = Dim_Cof_Desc;
-                WS1.Cells[RowCount, 18 + ExtraColValue].Value = Dim_Unit_Desc;
+                WS1.Cells[RowCount, 17 + ExtraColValue].Value = Bend_COF_Desc;
+                WS1.Cells[RowCount, 18 + ExtraColValue].Value = Bend_Tension_Desc;
                 WS1.Cells[RowCount, 19 + ExtraColValue].Value = Line_Tens_Desc;
                 // Header wrapping and the thick border cover through the last shifted column, so
                 // they widen with the optional columns.
@@ -402,8 +402,8 @@ namespace PullPlanner.Controllers
                 // The fixed widths are set after AutoFitColumns; placed before it, autofit would
                 // overwrite them.
                 WS1.Cells.AutoFitColumns();
-                WS1.Column(5).Width = 8.43;//LblCap100 - Fix as the Auto Fit did not resize to bigger than 13.
-                WS1.Column(12).Width = 12;//Dim_COF_Desc - Fix as the Auto Fit it not free to recalc.
+                WS1.Column(5).Width = 8.43;//Seg_Number_Header - Fix as the Auto Fit did not resize to bigger than 13.
+                WS1.Column(12).Width = 12;//Bend_Type_Desc - Fix as the Auto Fit it not free to recalc.
 
                 //Add merge + word wrap for disclaimer
                 WS1.Cells[RowCount + 5, 5].Value = Properties.Resources.The_Pull_Planner_4_0_Software_;
