@@ -240,8 +240,8 @@ namespace PullPlanner.Controllers
                 WS1.Cells[RowCount, 5, RowCount, 8].Style.WrapText = true;
                 WS1.Cells[RowCount, 5, RowCount, 8].Style.Border.BorderAround(ExcelBorderStyle.Thick);
 
-                var Cable = run.Cables.ToList();
-                Cable.ForEach(it =>
+                var cables = run.Cables.ToList();
+                cables.ForEach(it =>
                 {
                     // Each cable row sits at the header row plus its CableId, not at its position
                     // in the list, so ids are expected to run 1..Count. A duplicate id overwrites
@@ -256,14 +256,14 @@ namespace PullPlanner.Controllers
                 });
 
                 // The range includes the header row, so header and data are centered together.
-                WS1.Cells[RowCount, 5, RowCount + Cable.Count, 8].Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                WS1.Cells[RowCount, 5, RowCount + cables.Count, 8].Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
                 // These steps leave RowCount on the last cable row (header + Count) and
                 // DimOfCabTableStart on the first data row. For example, with 2 cables under a
                 // header on row 17, the thin border covers E18:H19.
                 RowCount++;
                 int DimOfCabTableStart = RowCount;
                 RowCount--;
-                RowCount = RowCount + Cable.Count;
+                RowCount = RowCount + cables.Count;
                 WS1.Cells[DimOfCabTableStart, 5, RowCount, 8].Style.Border.BorderAround(ExcelBorderStyle.Thin);
                 // Step back to the header row so the rotated "Cables" label in column D spans the
                 // header and all data rows, e.g. D17:D19.
@@ -279,10 +279,10 @@ namespace PullPlanner.Controllers
                 #region Segments
                 // Leaves two empty rows between the last cable row and the segment header.
                 RowCount = RowCount + 3;
-                var Segment = run.Segments.ToList();
+                var segments = run.Segments.ToList();
                 // Scans every segment first so that the roller and PPD columns appear only when at
                 // least one segment has that bend type.
-                Segment.ForEach(x =>
+                segments.ForEach(x =>
                 {
                     if (x.bendType == "R")
                     {
@@ -329,7 +329,7 @@ namespace PullPlanner.Controllers
                 // Segment rows are placed by segID in the same way as cables. The ids should run
                 // 1..Count for the rows to fall inside the border and alignment ranges drawn
                 // below.
-                Segment.ForEach(it =>
+                segments.ForEach(it =>
                 {
                     WS1.Cells[RowCount + it.segID, 5].Value = it.segID;
                     WS1.Cells[RowCount + it.segID, 6].Value = it.ssAngle;
@@ -383,13 +383,13 @@ namespace PullPlanner.Controllers
                     else
                         WS1.Cells[RowCount + it.segID, 19 + ExtraColValue].Style.Numberformat.Format = "0";
                 });
-                WS1.Cells[RowCount, 5, RowCount + Segment.Count, 19 + ExtraColValue].Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                WS1.Cells[RowCount, 5, RowCount + segments.Count, 19 + ExtraColValue].Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
                 // Same bookkeeping as the cable table. RowCount ends on the last segment row, and
                 // the label in column D spans from the segment header down to it.
                 RowCount++;
                 int DimOfSegTableStart = RowCount;
                 RowCount--;
-                RowCount = RowCount + Segment.Count;
+                RowCount = RowCount + segments.Count;
                 WS1.Cells[DimOfSegTableStart, 5, RowCount, 19 + ExtraColValue].Style.Border.BorderAround(ExcelBorderStyle.Thin);
                 DimOfSegTableStart--;
                 WS1.Cells[DimOfSegTableStart, 4, RowCount, 4].Merge = true;
