@@ -174,7 +174,7 @@ namespace PullPlanner.Controllers
                 }
                 RowCount++;
                 //Config
-                WS1.Cells[RowCount, 5].Value = $"{Properties.Resources.ListCap35}{Convert.ToString(run.CableConfigurationString)}";
+                WS1.Cells[RowCount, 5].Value = $"{Properties.Resources.ListCap35}{run.CableConfigurationString}";
                 RowCount++;
                 //JamRatio
                 WS1.Cells[RowCount, 5].Value = $"{Properties.Resources.ListCap36}{run.CableJamString}";
