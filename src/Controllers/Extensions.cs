@@ -16,14 +16,14 @@ namespace PullPlanner.Controllers
         {
             BindingList<T> lstOut = new BindingList<T>();
 
-            foreach (T custom in lst)
+            foreach (T item in lst)
             {
                 // A fresh stream per item keeps each copy independent; position is reset to 0 so
                 // deserialize reads from the start.
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    formatter.Serialize(stream, custom);
+                    formatter.Serialize(stream, item);
                     stream.Position = 0;
                     lstOut.Add((T)formatter.Deserialize(stream));
                 }
