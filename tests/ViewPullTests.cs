@@ -25,7 +25,7 @@ namespace PullPlanner.Tests
 
         private static ViewPull Open(string file)
         {
-            Global.GlobalVar = true;
+            Global.PullLoaded = true;
             return new ViewPull(file, new PullIni());
         }
 
@@ -96,7 +96,7 @@ namespace PullPlanner.Tests
         }
 
         [Fact]
-        public void UnreadableFileLeavesNoPullAndClearsGlobalVar()
+        public void UnreadableFileLeavesNoPullAndClearsPullLoaded()
         {
             var file = Path.Combine(dir, "broken.xpll");
             File.WriteAllText(file, "not a pull");
@@ -109,7 +109,7 @@ namespace PullPlanner.Tests
             finally { timer.Dispose(); }
 
             Assert.Null(view.Repository.CurrentPull);
-            Assert.False(Global.GlobalVar);
+            Assert.False(Global.PullLoaded);
         }
 
         [Fact]

@@ -6,6 +6,6 @@ namespace PullPlanner.Controllers
     /// </summary>
     public static class Global
     {
-        public static bool GlobalVar { get; set; }
+        public static bool PullLoaded { get; set; }
     }
 }

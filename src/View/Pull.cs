@@ -95,14 +95,14 @@ namespace PullPlanner.View
             LoadBackstageRecentFiles(AppInfo.RecentFiles);
             // The flag is set just before the ViewPull is created and checked after it, so
             // whatever state the construction leaves it in decides whether the child is shown.
-            Global.GlobalVar = true;
+            Global.PullLoaded = true;
             var childForm = new ViewPull(fn, AppInfo) {MdiParent = this};
             // A child without a loaded pull is closed at once and never shown. The units stay
             // enabled because the lock-out below is skipped.
             if (childForm.Repository.CurrentPull == null)
             {
                //In case the variable is not set  
-                 Global.GlobalVar = false;
+                 Global.PullLoaded = false;
                  childForm.Close();
             }
             else
@@ -112,7 +112,7 @@ namespace PullPlanner.View
 
                 // The units in the file win over the saved preference, so the radio items are set
                 // to match the file before they are locked.
-                if (Global.GlobalVar)
+                if (Global.PullLoaded)
                 {
                     childForm.Show();
                     //Setup the initial units they way they are in the file
@@ -439,13 +439,13 @@ namespace PullPlanner.View
                 LoadBackstageRecentFiles(AppInfo.RecentFiles);
                 fn = openPullFile.FileName;
             }
-            Global.GlobalVar = true;
+            Global.PullLoaded = true;
             
             var childForm = new ViewPull(fn,AppInfo) { MdiParent = this };
             if (childForm.Repository.CurrentPull == null)//In case the config has not run
             {
                 //In case the variable is not se
-                Global.GlobalVar = false;
+                Global.PullLoaded = false;
                 childForm.Close();
             }
             else
@@ -453,7 +453,7 @@ namespace PullPlanner.View
                 //Logic to disable some of the interface items
                 childForm.Closed += child_Closed;
 
-                if (Global.GlobalVar)
+                if (Global.PullLoaded)
                 {
                     childForm.Show();
                     //Setup the initial units they way they are in the file
@@ -621,9 +621,9 @@ namespace PullPlanner.View
                     MdiChildren[0].Dispose();
                     // The flag is set before the child is built and read again afterwards. The
                     // child is shown only if it is still true.
-                    Global.GlobalVar = true;
+                    Global.PullLoaded = true;
                     var childForm = new ViewPull(filename, AppInfo) { MdiParent = this };
-                    if (Global.GlobalVar)
+                    if (Global.PullLoaded)
                     {
                         childForm.Show();
                     }

@@ -41,7 +41,7 @@ namespace PullPlanner.View
 
         /// <summary>
         /// Reads the pull from fileName. When it can't be read, Repository.CurrentPull stays empty
-        /// and Global.GlobalVar is cleared, and the main window doesn't show the form.
+        /// and Global.PullLoaded is cleared, and the main window doesn't show the form.
         /// </summary>
         public ViewPull(string fileName, PullIni appInfo)
         {
@@ -53,7 +53,7 @@ namespace PullPlanner.View
             Repository.CurrentPull = Repository.GetPullData(fileName);
             if (FilePd == null)
             {
-                Global.GlobalVar = false;
+                Global.PullLoaded = false;
                 return;
             }
             // Saving goes back to the file that was opened, wherever it has been moved to.
