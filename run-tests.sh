@@ -7,6 +7,7 @@ dotnet build tests/PullPlanner.Tests.csproj -nologo -v q
 # Tests keep their settings and files in a fresh ApplicationData folder, not the user's own.
 export XDG_CONFIG_HOME="$(mktemp -d)" MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/shell${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 out=tests/bin/Debug/net48
+rm -f "$out/results.xml"
 set +e
 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$out/PullPlanner.Tests.dll" -parallel none -noshadow -xml "$out/results.xml"
 code=$?
